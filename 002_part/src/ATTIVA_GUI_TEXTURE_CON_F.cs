@@ -1,0 +1,33 @@
+using UnityEngine;
+using System;
+using System.Collections.Generic;
+using System.Collections;
+
+[Serializable]
+public class ATTIVA_GUI_TEXTURE_CON_F : MonoBehaviour {
+	public bool hud;
+
+	/// <summary>
+	/// file_read01 at 1 shows the texture and 2 hides it, each 0.3 s later. A coroutine starts
+	/// every frame the value holds.
+	/// </summary>
+	public virtual void  Update (){
+		if(F_FOR_FILEMENU.file_read01 == 1){
+			StartCoroutine(AttesaGUITextureApertura_con_f());
+		}else{
+			if(F_FOR_FILEMENU.file_read01 == 2){
+				StartCoroutine(AttesaGUITextureChiusura_con_f());
+			}
+		}
+	}
+
+	public virtual IEnumerator  AttesaGUITextureApertura_con_f (){
+		yield return new WaitForSeconds (0.3f);
+		guiTexture.enabled = true;
+	}
+
+	public virtual IEnumerator  AttesaGUITextureChiusura_con_f (){
+		yield return new WaitForSeconds (0.3f);
+		guiTexture.enabled = false;
+	}
+}

@@ -1,0 +1,64 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class Animazione_foglie_a_distanza : MonoBehaviour
+{
+    /// <summary>
+    /// Typed as object, so the comparisons below go through Boo runtime operator dispatch on a
+    /// boxed float.
+    /// </summary>
+    public object distance;
+    public Transform target;
+    public float lookAtDistance;
+    public float attackRange;
+    public float moveSpeed;
+    public float damping;
+    private bool isItAttacking;
+
+    public Animazione_foglie_a_distanza()
+    {
+        lookAtDistance = 4f;
+        attackRange = 3f;
+        moveSpeed = 5f;
+        damping = 6f;
+    }
+
+    public virtual void Update()
+    {
+        // Only acts while both shared state values are in the listed ranges.
+        if (Pause_con_AMMO_GUI_4.SPARA > 1 && DOCUMENTO_LIBRO_1_CON_C_SI_APRE_E_CHIUDE.LibroApertoPerPausa == 2)
+        {
+            distance = Vector3.Distance(target.position, transform.position);
+            // Inside lookAtDistance (4 by default) the attacking flag is cleared each frame.
+            if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", distance, lookAtDistance)))
+            {
+                isItAttacking = false;
+                lookAt();
+            }
+            // Within attackRange (3) this runs every frame, so a new attack coroutine starts each
+            // frame until the object is destroyed.
+            if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", distance, attackRange)))
+            {
+                StartCoroutine(attack());
+            }
+        }
+    }
+
+    public virtual void lookAt()
+    {
+    }
+
+    /// <summary>
+    /// Plays "Take 001" and removes the object 7 seconds later.
+    /// </summary>
+    public virtual IEnumerator attack()
+    {
+        isItAttacking = true;
+        animation.playAutomatically = true;
+        animation.Play("Take 001");
+        yield return new WaitForSeconds(7);
+        Destroy(gameObject);
+    }
+}

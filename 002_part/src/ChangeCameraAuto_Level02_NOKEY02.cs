@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class ChangeCameraAuto_Level02_NOKEY02 : MonoBehaviour
+{
+  public Camera CAMERA00_LEVEL02;
+  public Camera CAMERA01_LEVEL02;
+  public Camera CAMERA02_LEVEL02;
+  public Camera CAMERA03_LEVEL02;
+  public Camera CAMERA04_LEVEL02;
+
+  /// <summary>
+  /// Same cameras as ChangeCameraAuto_Level02, but the level opens on CAMERA04_LEVEL02 instead.
+  /// </summary>
+  public virtual void Start()
+  {
+    CAMERA00_LEVEL02.camera.enabled = false;
+    CAMERA01_LEVEL02.camera.enabled = false;
+    CAMERA02_LEVEL02.camera.enabled = false;
+    CAMERA03_LEVEL02.camera.enabled = false;
+    CAMERA04_LEVEL02.camera.enabled = true;
+  }
+}

@@ -1,0 +1,17 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class Disable_GUI_You_Get_The_Shield : MonoBehaviour
+{
+    public virtual void Update()
+    {
+        // Checked every frame, and the notice component is found by its type name string.
+        if (GUI_You_Get_The_Shield.StopGUIYougetTheShield == 1) RuntimeServices.SetProperty(GetComponent("GUI_You_Get_The_Shield"), "enabled", (object)false);
+    }
+
+    public virtual void Main()
+    {
+    }
+}

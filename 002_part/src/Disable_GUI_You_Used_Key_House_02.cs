@@ -1,0 +1,32 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class Disable_GUI_You_Used_Key_House_02 : MonoBehaviour
+{
+    /// <summary>
+    /// 2 until the notice is hidden, then 1.
+    /// </summary>
+    [NonSerialized]
+    public static int StopGUIYouUsedKeyHouse02 = 2;
+
+    public virtual void Update()
+    {
+        if (YOU_GET_KEY02.GETKEY02 == 1) StartCoroutine_Auto(DisableGUITexture());
+    }
+
+    /// <summary>
+    /// Hides GUI_You_Used_Key_House_02 two seconds after the GETKEY02 flag reads 1.
+    /// </summary>
+    public virtual System.Collections.IEnumerator DisableGUITexture()
+    {
+        yield return new WaitForSeconds((float)2);
+        RuntimeServices.SetProperty(GetComponent("GUI_You_Used_Key_House_02"), "enabled", (object)false);
+        StopGUIYouUsedKeyHouse02 = 1;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+using System;
+
+/// <summary>
+/// Direction of a fade: toward clear or toward opaque.
+/// </summary>
+[System.Serializable]
+public enum Fade3 {
+    In,
+    Out
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+using System;
+
+/// <summary>
+/// Direction of a fade: toward clear or toward opaque.
+/// </summary>
+[System.Serializable]
+public enum FadeLevel07 {
+    In,
+    Out
+}

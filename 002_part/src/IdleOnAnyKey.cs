@@ -1,0 +1,25 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class IdleOnAnyKey : MonoBehaviour
+{
+    public IdleOnAnyKey()
+    {
+    }
+
+    /// <summary>
+    /// Cross-fades every frame: "idle" while any key is held, otherwise "Move".
+    /// </summary>
+    public virtual void Update()
+    {
+        if (Input.anyKey)
+        {
+            animation.CrossFade("idle");
+        }
+        else
+        {
+            animation.CrossFade("Move");
+        }
+    }
+}

@@ -1,0 +1,98 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class TRIPOD_LIGHTHOUSE : MonoBehaviour
+{
+	/// <summary>
+	/// distance is held as object, so the comparisons below go through dynamic runtime operators on
+	/// a boxed float.
+	/// </summary>
+	public object distance;
+
+	public Transform target;
+
+	public float lookAtDistance;
+
+	public float attackRange;
+
+	public float moveSpeed;
+
+	public float damping;
+
+	private bool isItAttacking;
+
+	public Transform bullitPrefab;
+
+	public float damp;
+
+	public int savedTime;
+
+	public TRIPOD_LIGHTHOUSE()
+	{
+		lookAtDistance = 20f;
+		attackRange = 6.7f;
+		moveSpeed = 5f;
+		damping = 6f;
+		damp = 1f;
+	}
+
+	public virtual void Update()
+	{
+		if (Pause_con_AMMO_GUI_4.SPARA > 1 && DOCUMENTO_LIBRO_1_CON_C_SI_APRE_E_CHIUDE.LibroApertoPerPausa == 2)
+		{
+			distance = Vector3.Distance(target.position, transform.position);
+			if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", distance, lookAtDistance)))
+			{
+				isItAttacking = false;
+				lookAt();
+			}
+			// attackRange 6.7 is inside lookAtDistance 20, so within 6.7 both lookAt and attack
+			// run in the same frame.
+			if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", distance, attackRange)))
+			{
+				attack();
+			}
+		}
+	}
+
+	public virtual void lookAt()
+	{
+		transform.LookAt(target);
+		transform.Translate(0f, 0f, 0f);
+	}
+
+	public virtual void attack()
+	{
+		isItAttacking = true;
+		transform.LookAt(target);
+		transform.Translate(0f, 0f, 0f);
+		int rhs = (int)Time.time;
+		int num = 2;
+		if (num != 0)
+		{
+			// Integer division puts time into 4-second buckets, so Shoot fires at most once per
+			// bucket. At 9.7 s the bucket is 2, and the next shot comes at 12 s.
+			Shoot(rhs / 4);
+		}
+	}
+
+	public virtual void Shoot(object seconds)
+	{
+		// savedTime starts at 0, so nothing fires during the first 4 seconds. Firing also stops
+		// once LIVES reaches 0.
+		if (HealthControl.LIVES > 0 && !RuntimeServices.EqualityOperator(seconds, savedTime))
+		{
+			// Needs a child named spawnPoint and a bullet prefab with a rigidbody.
+			Transform transform = (Transform)UnityEngine.Object.Instantiate(bullitPrefab, this.transform.Find("spawnPoint").transform.position, Quaternion.identity);
+			transform.gameObject.tag = "enemyProjectile2";
+			transform.rigidbody.AddForce(this.transform.forward * 500);
+			savedTime = RuntimeServices.UnboxInt32(seconds);
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
