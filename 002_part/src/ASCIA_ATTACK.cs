@@ -11,9 +11,9 @@ public class ASCIA_ATTACK : MonoBehaviour {
 	public int savedTime;
 
 	public virtual void  Update (){
-		// Spawns one projectile per frame while SPARA exceeds 1 and LibroApertoPerPausa is 2.
+		// Fires at most once per whole second of game time while SPARA exceeds 1 and fadeinperlibro is 2.
 		if (Pause_con_AMMO_GUI_4.SPARA > 1) {
-			if (DOCUMENTO_LIBRO_1_CON_C_SI_APRE_E_CHIUDE.LibroApertoPerPausa == 2) {
+			if (ATTIVA_GUI_TEXTURE_CONTROLS_CON_C.fadeinperlibro == 2) {
 				lookAt();
 			}
 
@@ -33,7 +33,7 @@ public class ASCIA_ATTACK : MonoBehaviour {
 
 
 
-				if (HealthControl.LIVES > 0) {
+				if (HealthControl.LIVES > 0 && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(seconds, savedTime)) {
 
 						// Needs a child named spawnPoint and a prefab carrying a Rigidbody.
 						Transform instantiatedProjectile2 = (Transform)Instantiate(bullitPrefab, transform.Find ("spawnPoint").transform.position, Quaternion.identity);
@@ -41,6 +41,8 @@ public class ASCIA_ATTACK : MonoBehaviour {
 						instantiatedProjectile2.gameObject.tag = "enemyProjectile2";
 
 						instantiatedProjectile2.rigidbody.AddForce (transform.forward * 10);
+
+						savedTime = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(seconds);
 				}
 
 

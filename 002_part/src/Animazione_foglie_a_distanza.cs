@@ -28,7 +28,7 @@ public class Animazione_foglie_a_distanza : MonoBehaviour
     public virtual void Update()
     {
         // Only acts while both shared state values are in the listed ranges.
-        if (Pause_con_AMMO_GUI_4.SPARA > 1 && DOCUMENTO_LIBRO_1_CON_C_SI_APRE_E_CHIUDE.LibroApertoPerPausa == 2)
+        if (Pause_con_AMMO_GUI_4.SPARA > 1 && ATTIVA_GUI_TEXTURE_CONTROLS_CON_C.fadeinperlibro == 2)
         {
             distance = Vector3.Distance(target.position, transform.position);
             // Inside lookAtDistance (4 by default) the attacking flag is cleared each frame.

@@ -23,9 +23,9 @@ public partial class ChangeCamera_Near_Building_01_Level07 : MonoBehaviour {
 	
 	void  Update (){
 	
-	// Distance is measured only while SPARA is above 1 and LibroApertoPerPausa equals 2; otherwise
+	// Distance is measured only while SPARA is above 1 and fadeinperlibro equals 2; otherwise
 	// it keeps its last value.
-	if (Pause_con_AMMO_GUI_4.SPARA>1 && DOCUMENTO_LIBRO_1_CON_C_SI_APRE_E_CHIUDE.LibroApertoPerPausa==2) {
+	if (Pause_con_AMMO_GUI_4.SPARA>1 && ATTIVA_GUI_TEXTURE_CONTROLS_CON_C.fadeinperlibro==2) {
 
 		distance = Vector3.Distance(target.position, transform.position);
 
@@ -49,6 +49,21 @@ public partial class ChangeCamera_Near_Building_01_Level07 : MonoBehaviour {
 
 		}
 		
+	}
+
+	public virtual void lookAt (){
+		CAMERA_DA_VICINO_LEVEL07.transform.LookAt(target);
+	}
+
+	public virtual void attack (){
+		isItAttacking = true;
+		CAMERA00_LEVEL01.camera.enabled = false;
+		CAMERA01_LEVEL01.camera.enabled = false;
+		CAMERA02_LEVEL01.camera.enabled = false;
+		CAMERA_RUINS_LEVEL01.camera.enabled = false;
+		CAMERA_HOUSE_LEVEL01.camera.enabled = false;
+		CAMERA_FALLING_DOWN.camera.enabled = false;
+		CAMERA_DA_VICINO_LEVEL07.camera.enabled = true;
 	}
 	void Main (){}
 }

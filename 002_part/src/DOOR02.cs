@@ -36,7 +36,7 @@ public class DOOR02 : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator OnTriggerEnter(Collider hit)
 	{
-		if (hit.gameObject.tag == "DOOR02_LEVEL_02")
+		if (YOU_GET_KEY02.GETKEY02 == 1 && hit.gameObject.tag == "DOOR02_LEVEL_02")
 		{
 			gotHit = true;
 			// Control is locked before the sound and fade start, so no input is read during the

@@ -77,7 +77,7 @@ public class F_FOR_FILEMENU : MonoBehaviour
     public void Update()
     {
         //pause
-        if ((DOCUMENTO_LIBRO_1_CON_C_SI_APRE_E_CHIUDE.LibroApertoPerPausa == 2) && (Pause_con_AMMO_GUI_4.SPARA == 2) && Input.GetKeyDown("f"))
+        if ((ATTIVA_GUI_TEXTURE_CONTROLS_CON_C.fadeinperlibro == 2) && (Pause_con_AMMO_GUI_4.SPARA == 2) && Input.GetKeyDown("f"))
 
 
             if (file == false)

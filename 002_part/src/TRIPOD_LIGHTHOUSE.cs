@@ -40,7 +40,7 @@ public class TRIPOD_LIGHTHOUSE : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (Pause_con_AMMO_GUI_4.SPARA > 1 && DOCUMENTO_LIBRO_1_CON_C_SI_APRE_E_CHIUDE.LibroApertoPerPausa == 2)
+		if (Pause_con_AMMO_GUI_4.SPARA > 1 && ATTIVA_GUI_TEXTURE_CONTROLS_CON_C.fadeinperlibro == 2)
 		{
 			distance = Vector3.Distance(target.position, transform.position);
 			if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", distance, lookAtDistance)))

@@ -168,8 +168,8 @@ public class fireBall_CON_CURA_E_FINALE_AMMO_GUI_4 : MonoBehaviour {
 	}
 	
 	void Update () {					
-		// Both buttons must go down in the same frame while the aim animation is playing.
-		if(Pause_con_AMMO_GUI_4.SPARA > 1 && Input.GetButtonDown("Fire2") && animation.IsPlaying("AimStraight") && Input.GetButtonDown ("Fire1")){ //possiamo scegliere la velocita tra press/release
+		// Fire2 held aims while the aim animation is playing, and each Fire1 press fires.
+		if(Pause_con_AMMO_GUI_4.SPARA > 1 && Input.GetButton("Fire2") && animation.IsPlaying("AimStraight") && Input.GetButtonDown ("Fire1")){ //possiamo scegliere la velocita tra press/release
    			if (ammo > 0){
    				// Each shot looks up spawnPoint by name; the child must exist or the call throws.
    				Transform instPref = (Transform)Instantiate(bullitPrefab, transform.Find("spawnPoint").transform.position, Quaternion.identity); 

@@ -1,0 +1,113 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+/// <summary>
+/// Trigger script on the player: with the cemetery key, a collider tagged "CEMETERYGATE" opens the
+/// gate, fades out and loads the next level in build order.
+/// </summary>
+[Serializable]
+public class CEMETERYGATE : MonoBehaviour
+{
+	public AudioSource Cemetery_Gate_Open;
+
+	public AudioSource Cemetery_Gate_Close;
+
+	[NonSerialized]
+	public static bool gotHit;
+
+	[NonSerialized]
+	public static int GUI_UsedCemeteryKeyforCemeteryGate = 3;
+
+	public Texture2D fadeOutTexture;
+
+	public float fadeSpeed;
+
+	public int drawDepth;
+
+	private float alpha;
+
+	private int fadeDir;
+
+	public CEMETERYGATE()
+	{
+		fadeSpeed = 0.3f;
+		drawDepth = -1000;
+		// Starting at full opacity while fading in, the scene opens black and clears in about 1 /
+		// 0.3 ≈ 3.3 s.
+		alpha = 1f;
+		fadeDir = -1;
+	}
+
+	public virtual System.Collections.IEnumerator OnTriggerEnter(Collider hit)
+	{
+		if (YOU_GET_CEMETERYKEY.GETCEMETERYKEY == 1)
+		{
+			if (hit.gameObject.tag == "CEMETERYGATE")
+			{
+				gotHit = true;
+				Cemetery_Gate_Open.Play();
+				GUI_UsedCemeteryKeyforCemeteryGate = 1;
+				FADEOUTOPENDOOR();
+				// The player components are disabled by name, so the player cannot move, shoot or
+				// pause while the level loads.
+				RuntimeServices.SetProperty(this.GetComponent("fireBall_CON_CURA_E_FINALE_AMMO_GUI_4"), "enabled", false);
+				RuntimeServices.SetProperty(this.GetComponent("PlatformCharacterController"), "enabled", false);
+				RuntimeServices.SetProperty(this.GetComponent("NormalCharacterMotor"), "enabled", false);
+				RuntimeServices.SetProperty(this.GetComponent("Pause_con_AMMO_GUI_4"), "enabled", false);
+				RuntimeServices.SetProperty(this.GetComponent("ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN"), "enabled", false);
+				// At a speed of 0.3 per second, the fade reaches only about 0.6 opacity before the
+				// load.
+				yield return new WaitForSeconds((float)2);
+				Application.LoadLevel(Application.loadedLevel + 1);
+			}
+		}
+		else if (hit.gameObject.tag == "CEMETERYGATE")
+		{
+			gotHit = true;
+			Cemetery_Gate_Close.Play();
+			GUI_UsedCemeteryKeyforCemeteryGate = 2;
+			yield return new WaitForSeconds(0.1f);
+			GUI_UsedCemeteryKeyforCemeteryGate = 3;
+		}
+	}
+
+	public virtual void OnGUI()
+	{
+		alpha += (float)fadeDir * fadeSpeed * Time.deltaTime;
+		// The clamp keeps alpha in the range 0 to 1, so a start value of -1 becomes 0 on the first
+		// frame.
+		alpha = Mathf.Clamp01(alpha);
+		Color color = GUI.color;
+		float num2;
+		float a = (num2 = alpha);
+		Color color2 = color;
+		float num5;
+		color2.a = (num5 = a);
+		Color color3;
+		GUI.color = (color3 = color2);
+		GUI.depth = drawDepth;
+		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), fadeOutTexture);
+	}
+
+	public virtual void fadeIn()
+	{
+		fadeDir = -1;
+	}
+
+	public virtual void fadeOut()
+	{
+		fadeDir = 1;
+	}
+
+	public virtual void FADEOUTOPENDOOR()
+	{
+		// The clamp turns this value into 0, so the fade-out always starts from a clear screen.
+		alpha = -1f;
+		fadeOut();
+	}
+
+	public virtual void Main()
+	{
+	}
+}
