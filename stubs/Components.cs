@@ -79,7 +79,7 @@ namespace UnityEngine
 		public bool enabled = true;
 		private Material own;
 
-		public Material material { get => own ??= new Material(); set => own = value; }
+		public Material material => own ??= new Material();
 	}
 
 	public class Collider : Component { }

@@ -41,7 +41,7 @@ namespace UnityEngine
 			PlayerPrefs.values.Clear();
 		}
 
-		/// <summary>Plays frames for the given scaled-or-not game seconds.</summary>
+		/// <summary>Plays frames of the given step for the given seconds.</summary>
 		public static void Run(float seconds, float step = 1f / 60f)
 		{
 			for (int i = 0, n = (int)Math.Round(seconds / step); i < n; i++) Step(step);
