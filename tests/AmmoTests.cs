@@ -43,14 +43,6 @@ public class AmmoTests
 		Assert.Equal((5, 2), (fireBall_CON_CURA_E_FINALE_AMMO_GUI_4.ammo, Shots()));
 	}
 
-	static GameObject Box(GameObject p)
-	{
-		var box = Scene.Thing("MUNIZIONI");
-		Engine.Touch(p, box);
-		Engine.Step();
-		return box;
-	}
-
 	static void Fire2() { Engine.Press("Fire2"); Engine.Step(); }
 
 	[Fact]
@@ -60,7 +52,7 @@ public class AmmoTests
 		fireBall_CON_CURA_E_FINALE_AMMO_GUI_4.YOUDONTNEEDAMMO_TEXTURE = 2;
 		fireBall_CON_CURA_E_FINALE_AMMO_GUI_4.ammo = 6;
 		var p = Scene.Player();
-		Assert.True(Box(p));
+		Assert.True(Scene.Hit(p, "MUNIZIONI"));
 		Assert.Equal((6, 11, 1, 2), (fireBall_CON_CURA_E_FINALE_AMMO_GUI_4.ammo, AmmoControl.AMMO, fireBall_CON_CURA_E_FINALE_AMMO_GUI_4.YOUDONTNEEDAMMO_TEXTURE, fireBall_CON_CURA_E_FINALE_AMMO_GUI_4.YOUGETAMMO_TEXTURE));
 
 		Scene.Fresh();
@@ -72,8 +64,8 @@ public class AmmoTests
 		Fire2();
 		Assert.Equal((0, 1), (a.ammo, Shots()));
 		Assert.Contains(new Drawn("Box", "No Ammo", 1), Engine.Drawn);
-		Assert.False(Box(p));
-		Assert.True(Box(p));
+		Assert.False(Scene.Hit(p, "MUNIZIONI"));
+		Assert.True(Scene.Hit(p, "MUNIZIONI"));
 		Assert.Equal((5, 0), (a.ammo, Engine.Drawn.Count));
 
 		Scene.Fresh();
@@ -81,10 +73,10 @@ public class AmmoTests
 		Scene.Child(p, "spawnPoint");
 		var s = Scene.Add<SharedAmmoPlayerController>(p);
 		(s.ammo, AmmoControl.AMMO, s.bullitPrefab) = (6, 6, Scene.Prefab("b"));
-		Assert.True(Box(p));
+		Assert.True(Scene.Hit(p, "MUNIZIONI"));
 		Fire2();
 		Assert.Equal((5, 5, 1), (s.ammo, AmmoControl.AMMO, Shots()));
-		Assert.False(Box(p));
+		Assert.False(Scene.Hit(p, "MUNIZIONI"));
 		Assert.Equal((10, 10), (s.ammo, AmmoControl.AMMO));
 	}
 

@@ -4,14 +4,6 @@ using Xunit;
 
 public class HealthTests
 {
-	static GameObject Hit(GameObject p, string tag)
-	{
-		var t = Scene.Thing(tag);
-		Engine.Touch(p, t);
-		Engine.Step();
-		return t;
-	}
-
 	[Fact]
 	public void HitsAndAFallCostLivesCuraHealsAndTheLastHitLoadsTheDeadMenu()
 	{
@@ -25,18 +17,18 @@ public class HealthTests
 		float Fade() => Engine.Drawn.Single(d => d.What == f.fadeOutTexture).Alpha;
 		Engine.Run(4);
 		Assert.Equal((h[2], 0f), (hud.guiTexture.texture, Fade()));
-		Assert.True(Hit(p, "CURA"));
+		Assert.True(Scene.Hit(p, "CURA"));
 		Assert.Equal((3, 1), (HealthControl.LIVES, fireBall_CON_CURA_E_FINALE_AMMO_GUI_4.YOUDONTNEEDHEALTH_TEXTURE));
-		Assert.False(Hit(p, "enemyProjectile"));
+		Assert.False(Scene.Hit(p, "enemyProjectile"));
 		Assert.Same(h[1], hud.guiTexture.texture);
-		Assert.False(Hit(p, "enemyProjectile"));
+		Assert.False(Scene.Hit(p, "enemyProjectile"));
 		Assert.Equal((1, h[0], true), (HealthControl.LIVES, hud.guiTexture.texture, f.HitByEnemy.isPlaying));
-		Assert.False(Hit(p, "CURA"));
+		Assert.False(Scene.Hit(p, "CURA"));
 		Assert.Equal((2, h[1], true), (HealthControl.LIVES, hud.guiTexture.texture, f.BreathForLife.isPlaying));
 		p.transform.position = new Vector3(9, -50, 9);
-		Hit(p, "fallout");
+		Scene.Hit(p, "fallout");
 		Assert.Equal((1, new Vector3(0, 4, 0)), (HealthControl.LIVES, p.transform.position));
-		Hit(p, "enemyProjectile");
+		Scene.Hit(p, "enemyProjectile");
 		Engine.Run(1.7f);
 		Assert.Null(Engine.LevelAsked);
 		Assert.InRange(Fade(), 0.4f, 0.6f);
@@ -50,9 +42,9 @@ public class HealthTests
 		HealthControl.LIVES = 2;
 		var p = Scene.Thing("Player");
 		Scene.Add<T>(p);
-		Hit(p, tag);
+		Scene.Hit(p, tag);
 		Assert.Equal((1, null), (HealthControl.LIVES, Engine.LevelAsked));
-		Hit(p, tag);
+		Scene.Hit(p, tag);
 		Engine.Run(wait);
 		if (wait > 0) Assert.Equal((null, 8), (Engine.LevelAsked, (int)(Engine.Drawn.Single().Alpha * 100)));
 		Engine.Run(0.15f);
@@ -77,19 +69,19 @@ public class HealthTests
 		Scene.Add<FadeOut_Blood>(p);
 		var b = Scene.Add<BATTITO_CUORE_SE_VICINO_MORTE>(p);
 		HealthControl.LIVES = 0;
-		Hit(p, "enemyProjectile2");
+		Scene.Hit(p, "enemyProjectile2");
 		Assert.Equal(0f, Engine.Drawn.Single().Alpha);
 		HealthControl.LIVES = 2;
 		Engine.Touch(p, Scene.Thing("enemyProjectile"));
 		Assert.False(b.Battito_Cuore.isPlaying);
 		Engine.Step();
 		Assert.Equal(0f, Engine.Drawn.Single().Alpha);
-		Hit(p, "enemyProjectile2");
+		Scene.Hit(p, "enemyProjectile2");
 		Assert.InRange(Engine.Drawn.Single().Alpha, 0.98f, 1f);
 		Engine.Run(1);
 		Assert.InRange(Engine.Drawn.Single().Alpha, 0.35f, 0.45f);
 		HealthControl.LIVES = 1;
-		Hit(p, "enemyProjectile");
+		Scene.Hit(p, "enemyProjectile");
 		Assert.True(b.Battito_Cuore.isPlaying);
 		HealthControl.LIVES = 2;
 		Engine.Step();

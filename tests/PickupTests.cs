@@ -5,14 +5,6 @@ using Xunit;
 
 public class PickupTests
 {
-	static GameObject Touch(GameObject p, string tag)
-	{
-		var t = Scene.Thing(tag);
-		Engine.Touch(p, t);
-		Engine.Step();
-		return t;
-	}
-
 	[Fact]
 	public void AFileAndTheShieldAreTakenOnceAndTheirNoticesHideAfterTwoSeconds()
 	{
@@ -29,14 +21,14 @@ public class PickupTests
 		(fn.noticeTexture, sn.noticeTexture) = (new Texture2D(), new Texture2D());
 		Engine.Step();
 		Assert.Empty(Engine.Drawn);
-		Assert.False(Touch(p, "FILE_01"));
+		Assert.False(Scene.Hit(p, "FILE_01"));
 		Assert.Equal((true, 1), (f.GETFILE01_AUDIO.isPlaying, YOU_GET_FILE_01.GETFILE01));
 		Engine.Run(1);
-		Assert.False(Touch(p, "THE_SHIELD"));
+		Assert.False(Scene.Hit(p, "THE_SHIELD"));
 		Assert.True(s.THESHIELD_AUDIO.isPlaying);
 		Assert.Equal(new[] { fn.noticeTexture, sn.noticeTexture }, Engine.Drawn.Select(d => d.What));
 		f.GETFILE01_AUDIO.Stop();
-		Assert.True(Touch(p, "FILE_01"));
+		Assert.True(Scene.Hit(p, "FILE_01"));
 		Assert.False(f.GETFILE01_AUDIO.isPlaying);
 		Engine.Run(1);
 		Assert.Equal((false, true), (fn.enabled, sn.enabled));
@@ -53,11 +45,11 @@ public class PickupTests
 		var p = Scene.Thing("Player");
 		Scene.Add<T>(p);
 		var a = p.GetComponent<AudioSource>();
-		Assert.False(Touch(p, tag));
+		Assert.False(Scene.Hit(p, tag));
 		Assert.True(a.isPlaying);
 		Assert.All(typeof(T).GetFields(BindingFlags.Static | BindingFlags.Public).Where(f => f.FieldType == typeof(int)), f => Assert.Equal(1, f.GetValue(null)));
 		a.Stop();
-		return (Touch(p, tag), a.isPlaying);
+		return (Scene.Hit(p, tag), a.isPlaying);
 	}
 
 	[Fact]

@@ -32,6 +32,15 @@ static class Scene
 
 	public static GameObject Thing(string tag) => new GameObject(tag) { tag = tag };
 
+	/// <summary>The object runs into a new thing with this tag; a frame passes. Returns the thing.</summary>
+	public static GameObject Hit(GameObject g, string tag)
+	{
+		GameObject thing = Thing(tag);
+		Engine.Touch(g, thing);
+		Engine.Step();
+		return thing;
+	}
+
 	/// <summary>A prefab that Instantiate copies: an object with a rigidbody.</summary>
 	public static Transform Prefab(string name)
 	{
