@@ -78,6 +78,29 @@ public class AmmoTests
 		Assert.Equal((5, 5, 1), (s.ammo, AmmoControl.AMMO, Shots()));
 		Assert.False(Scene.Hit(p, "MUNIZIONI"));
 		Assert.Equal((10, 10), (s.ammo, AmmoControl.AMMO));
+
+		Scene.Fresh();
+		p = Scene.Thing("Player");
+		Scene.Child(p, "spawnPoint");
+		Scene.Add<fireBall>(p).bullitPrefab = Scene.Prefab("b");
+		Fire2();
+		Fire2();
+		Assert.Equal(2, Shots());
+
+		Scene.Fresh();
+		fireBall_CON_CURA_E_FINALE_AMMO_GUI_LEVEL06.ammo = 1;
+		p = Scene.Thing("Player");
+		Scene.Child(p, "spawnPoint");
+		Scene.Child(p, "spawnPoint2");
+		p.AddComponent<Animation>().Play("AimStraight");
+		var l6 = Scene.Add<fireBall_CON_CURA_E_FINALE_AMMO_GUI_LEVEL06>(p);
+		(l6.bullitPrefab, l6.gun_smoke, l6.light_gun, l6.LightShotFire) = (Scene.Prefab("b"), Scene.Prefab("s"), Scene.Prefab("f"), p.AddComponent<Light>());
+		Fire2();
+		Assert.Equal(0, Shots());
+		Engine.Press("space");
+		Fire2();
+		Fire2();
+		Assert.Equal((0, 1, true), (fireBall_CON_CURA_E_FINALE_AMMO_GUI_LEVEL06.ammo, Shots(), l6.NoShotFireAudio.isPlaying));
 	}
 
 	[Fact]

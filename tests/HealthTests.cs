@@ -36,7 +36,7 @@ public class HealthTests
 		Assert.Equal(15, Engine.LevelAsked);
 	}
 
-	static object Death<T>(string tag, float wait = 0) where T : Component, new()
+	static object Death<T>(string tag, float wait = 0, int alpha = 8) where T : Component, new()
 	{
 		Scene.Fresh();
 		HealthControl.LIVES = 2;
@@ -46,7 +46,7 @@ public class HealthTests
 		Assert.Equal((1, null), (HealthControl.LIVES, Engine.LevelAsked));
 		Scene.Hit(p, tag);
 		Engine.Run(wait);
-		if (wait > 0) Assert.Equal((null, 8), (Engine.LevelAsked, (int)(Engine.Drawn.Single().Alpha * 100)));
+		if (wait > 0) Assert.Equal((null, alpha), (Engine.LevelAsked, (int)(Engine.Drawn.Single().Alpha * 100)));
 		Engine.Run(0.15f);
 		return Engine.LevelAsked;
 	}
@@ -56,6 +56,8 @@ public class HealthTests
 	{
 		Assert.Equal(4, Death<AmmoPlayerController>("enemyProjectile"));
 		Assert.Equal(4, Death<SharedAmmoPlayerController>("enemyProjectile"));
+		Assert.Null(Death<fireBall>("enemyProjectile"));
+		Assert.Equal(28, Death<fireBall_CON_CURA_E_FINALE_AMMO_GUI_LEVEL06>("enemyProjectile", 1.7f, 50));
 		Assert.Equal(15, Death<KID_DEMON_POLYGON_HIT_HUMAN>("enemyProjectile2", 1.7f));
 		Assert.Equal("Dead Menu - Big Puppet", Death<KID_DEMON_POLYGON_HIT_HUMAN_BIG_PUPPET>("enemyProjectile2", 1.7f));
 	}

@@ -65,24 +65,25 @@ public class LevelAudioTests
 	}
 
 	[Fact]
-	public void LoopsStartOnTimeAndTheListenerGoesAt31s()
+	public void LoopsStartOnTimeTheMusicFadesAt29sAndTheListenerGoesAt31s()
 	{
 		Scene.Fresh();
 		var g = new GameObject("Sounds");
 		var fog = Scene.Add<Audio_Fog_Loop_Start>(g).Audio_Fog_Loop;
 		var kid = Scene.Add<Audio_KID_DEMON_Loop_Start>(g).Audio_Kid_Demon_Loop;
 		var rain = Scene.Add<Audio_Rain_Level04_Loop_Start>(g).Audio_Rain_Level04_Loop;
+		Scene.Add<AUDIO_FADEOUT_DIMENSIONE_ALTERNATIVA_PROTOTYPE_NIGHT>(g);
 		var l = new GameObject("Listener");
 		Scene.Add<AudioListener_Destroy_DimensioneAlternativa>(l);
-		var seen = new System.Collections.Generic.List<(bool, bool, bool, bool)>();
+		var seen = new System.Collections.Generic.List<(bool, bool, bool, bool, bool)>();
 		foreach (float t in new[] { 14.9f, 0.2f, 3.3f, 0.1f, 12.4f, 0.2f, 188.8f, 0.2f })
 		{
 			Engine.Run(t);
-			seen.Add((fog.isPlaying, kid.isPlaying, rain.isPlaying, l));
+			seen.Add((fog.isPlaying, kid.isPlaying, rain.isPlaying, l, AudioListener.volume > 0.5f));
 		}
-		Assert.Equal(new[] { (false, false, false, true), (true, false, false, true), (true, false, false, true),
-			(true, true, false, true), (true, true, false, true), (true, true, false, false), (true, true, false, false),
-			(true, true, true, false) }, seen);
+		Assert.Equal(new[] { (false, false, false, true, true), (true, false, false, true, true), (true, false, false, true, true),
+			(true, true, false, true, true), (true, true, false, true, false), (true, true, false, false, false), (true, true, false, false, false),
+			(true, true, true, false, false) }, seen);
 	}
 
 	[Fact]
