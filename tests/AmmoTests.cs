@@ -4,7 +4,7 @@ using Xunit;
 
 public class AmmoTests
 {
-	static int Shots() => Engine.Objects.Count(g => g.tag == "wormProjectile");
+	static int Shots() => Scene.Count("wormProjectile");
 
 	[Fact]
 	public void AimedShotsSpendAmmoThenTheEmptyGunClicksAndAmmoRefills()

@@ -30,7 +30,6 @@ public class DoorTests
 		Engine.LevelAsked = null;
 		Engine.Step();
 		string Off() => string.Concat(Scene.PlayerScripts.Select(n => Scene.On(player, n) ? '0' : '1'));
-		float Alpha() => Engine.Drawn.Single(d => d.What == tex).Alpha;
 
 		Engine.Touch(player, gate);
 		Assert.Equal((false, true, 2, "0000000"), (s[0].isPlaying, s[1].isPlaying, Get(door, flag), Off()));
@@ -41,10 +40,10 @@ public class DoorTests
 		Engine.Touch(player, gate);
 		Engine.Step();
 		Assert.Equal((true, 1, off), (s[0].isPlaying, Get(door, flag), Off()));
-		Assert.InRange(Alpha(), 0f, 0.01f);
+		Assert.InRange(Scene.Alpha(tex), 0f, 0.01f);
 		Engine.Run(wait - 0.1f);
 		Assert.Null(Engine.LevelAsked);
-		Assert.InRange(Alpha(), 0.3f * wait - 0.1f, 0.3f * wait);
+		Assert.InRange(Scene.Alpha(tex), 0.3f * wait - 0.1f, 0.3f * wait);
 		Engine.Run(0.2f);
 		Assert.Equal(scene ?? (object)6, Engine.LevelAsked);
 	}

@@ -4,7 +4,7 @@ using Xunit;
 
 public class EnemyTests
 {
-	static int Shots() => Engine.Objects.Count(g => g.tag == "enemyProjectile2");
+	static int Shots() => Scene.Count("enemyProjectile2");
 
 	static GameObject Shooter<T>(GameObject player) where T : Component, new()
 	{

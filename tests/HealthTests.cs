@@ -14,9 +14,8 @@ public class HealthTests
 		var p = Scene.Player();
 		var f = p.GetComponent<fireBall_CON_CURA_E_FINALE_AMMO_GUI_4>();
 		f.fadeOutTexture = new Texture2D();
-		float Fade() => Engine.Drawn.Single(d => d.What == f.fadeOutTexture).Alpha;
 		Engine.Run(4);
-		Assert.Equal((h[2], 0f), (hud.guiTexture.texture, Fade()));
+		Assert.Equal((h[2], 0f), (hud.guiTexture.texture, Scene.Alpha(f.fadeOutTexture)));
 		Assert.True(Scene.Hit(p, "CURA"));
 		Assert.Equal((3, 1), (HealthControl.LIVES, fireBall_CON_CURA_E_FINALE_AMMO_GUI_4.YOUDONTNEEDHEALTH_TEXTURE));
 		Assert.False(Scene.Hit(p, "enemyProjectile"));
@@ -31,7 +30,7 @@ public class HealthTests
 		Scene.Hit(p, "enemyProjectile");
 		Engine.Run(1.7f);
 		Assert.Null(Engine.LevelAsked);
-		Assert.InRange(Fade(), 0.4f, 0.6f);
+		Assert.InRange(Scene.Alpha(f.fadeOutTexture), 0.4f, 0.6f);
 		Engine.Run(0.15f);
 		Assert.Equal(15, Engine.LevelAsked);
 	}

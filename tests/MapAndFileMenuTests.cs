@@ -28,11 +28,11 @@ public class MapAndFileMenuTests
 		Assert.Equal((1, 1, true), (ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN.fadeinperlibro, ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN.fadeinblack, map.TurningPage.isPlaying));
 		Assert.Equal(new[] { "ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN" }, Scene.PlayerScripts.Where(s => Scene.On(p, s)));
 		Engine.Run(0.5f);
-		Assert.True(PanelKit.Alpha(fade.fadeOutTexture) > 0.4f);
+		Assert.True(Scene.Alpha(fade.fadeOutTexture) > 0.4f);
 		Engine.Run(0.3f);
 		Assert.Equal(3, ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN.fadeinblack);
 		Engine.Run(1);
-		Assert.Equal((1f, 0f), (PanelKit.Alpha(map.fadeOutTexture), PanelKit.Alpha(fade.fadeOutTexture)));
+		Assert.Equal((1f, 0f), (Scene.Alpha(map.fadeOutTexture), Scene.Alpha(fade.fadeOutTexture)));
 
 		Engine.Press("m");
 		Engine.Step();
@@ -41,9 +41,9 @@ public class MapAndFileMenuTests
 		Assert.Equal(3, ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN.fadeinblack);
 		Assert.False(Scene.On(p, "F_FOR_FILEMENU"));
 		Engine.Run(0.2f);
-		Assert.True(PanelKit.AllOn(p));
+		Assert.True(Scene.AllOn(p));
 		Engine.Run(0.3f);
-		Assert.Equal(0f, PanelKit.Alpha(map.fadeOutTexture));
+		Assert.Equal(0f, Scene.Alpha(map.fadeOutTexture));
 	}
 
 	[Fact]
@@ -89,7 +89,7 @@ public class MapAndFileMenuTests
 		Assert.Equal((1, true), (F_FOR_FILEMENU.fadeinblackfilemenu, Screen.showCursor));
 		Assert.Equal(new[] { "F_FOR_FILEMENU" }, Scene.PlayerScripts.Where(s => Scene.On(p, s)));
 		Engine.Run(0.2f);
-		Assert.True(PanelKit.Alpha(fade.fadeOutTexturefilemenu) > 0.15f);
+		Assert.True(Scene.Alpha(fade.fadeOutTexturefilemenu) > 0.15f);
 		Engine.Run(0.6f);
 		Assert.Equal((3, true), (F_FOR_FILEMENU.fadeinblackfilemenu, black.guiTexture.enabled));
 		Assert.Equal(new[] { "FILE 01", "FILE 02" }, Buttons.Take(2));
@@ -107,7 +107,7 @@ public class MapAndFileMenuTests
 		Assert.Empty(Buttons);
 		Engine.Run(0.6f);
 		Assert.Equal((false, false), (page.guiTexture.enabled, black.guiTexture.enabled));
-		Assert.True(PanelKit.AllOn(p));
+		Assert.True(Scene.AllOn(p));
 	}
 
 	[Fact]

@@ -15,8 +15,6 @@ public class MenuTests
 		return g;
 	}
 
-	static float Alpha() => Engine.Drawn.Single(d => d.What == Tex).Alpha;
-
 	static void Clamped() => Assert.All(Engine.Drawn, d => Assert.InRange(d.Alpha, 0f, 1f));
 
 	[Fact]
@@ -31,7 +29,7 @@ public class MenuTests
 		Engine.Mouse(start, "OnMouseUp");
 		Engine.Step();
 		Clamped();
-		Assert.Equal((true, true, 0f), (start.GetComponent<AudioSource>().isPlaying, Screen.lockCursor, Alpha()));
+		Assert.Equal((true, true, 0f), (start.GetComponent<AudioSource>().isPlaying, Screen.lockCursor, Scene.Alpha(Tex)));
 		Engine.Run(0.9f);
 		Assert.Equal((0, 1f), (MainMenu_Start_FadeOut_Protoype_Night.MenuFadeOutAudio, AudioListener.volume));
 		Engine.Run(0.2f);
@@ -41,7 +39,7 @@ public class MenuTests
 		Assert.Null(Engine.LevelAsked);
 		Engine.Run(0.2f);
 		Assert.Equal((2, false), (Engine.LevelAsked, Screen.lockCursor));
-		Assert.InRange(Alpha(), 0.85f, 0.95f);
+		Assert.InRange(Scene.Alpha(Tex), 0.85f, 0.95f);
 
 		Scene.Fresh();
 		GameObject exit = Button<Exit_FadeOut>();
@@ -95,7 +93,7 @@ public class MenuTests
 		Scene.Add<FadeOut_Credit_Prototype_Night>(g).fadeOutTexture = textures[1];
 		Scene.Add<FadeOut_FINALE>(g).fadeOutTexture = textures[2];
 		Scene.Add<TextControlMenu2>(g);
-		float[] Alphas() => textures.Select(t => Engine.Drawn.Single(d => d.What == t).Alpha).ToArray();
+		float[] Alphas() => textures.Select(Scene.Alpha).ToArray();
 
 		Engine.Step();
 		Assert.False(AudioListener.pause);

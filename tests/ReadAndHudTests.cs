@@ -29,7 +29,7 @@ public class ReadAndHudTests
 		Engine.Step();
 		Assert.Equal((1, true), (ATTIVA_GUI_TEXTURE_CON_R.attiva_gui_texture_con_R_fadeinblack, page.guiTexture.enabled));
 		var seen = new List<(float a, int f)>();
-		for (int i = 0; i < 120; i++, Engine.Step()) seen.Add((PanelKit.Alpha(black), ATTIVA_GUI_TEXTURE_CON_R.attiva_gui_texture_con_R_fadeinblack));
+		for (int i = 0; i < 120; i++, Engine.Step()) seen.Add((Scene.Alpha(black), ATTIVA_GUI_TEXTURE_CON_R.attiva_gui_texture_con_R_fadeinblack));
 		Assert.All(seen, s => Assert.InRange(s.a, 0f, 1f));
 		Assert.True(seen[40].a > seen[20].a && seen[20].a > seen[0].a);
 		Assert.Equal((1, 3, 0f), (seen[40].f, seen[44].f, seen[^1].a));

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -79,6 +80,14 @@ static class Scene
 	}
 
 	public static bool On(GameObject g, string script) => ((Behaviour)g.GetComponent(script)).enabled;
+
+	public static bool AllOn(GameObject player) => PlayerScripts.All(s => On(player, s));
+
+	/// <summary>How many objects with this tag the scene holds, as projectiles are counted.</summary>
+	public static int Count(string tag) => Engine.Objects.Count(g => g.tag == tag);
+
+	/// <summary>The alpha the last OnGUI pass drew this texture with.</summary>
+	public static float Alpha(Texture t) => Engine.Drawn.Single(d => d.What == t).Alpha;
 
 	/// <summary>The player's scripts that the book, the map, the menus and the doors switch off.</summary>
 	public static readonly string[] PlayerScripts =
