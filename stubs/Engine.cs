@@ -32,7 +32,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			objects.Clear(); routines.Clear(); invokes.Clear(); doomed.Clear(); clicks.Clear(); Drawn.Clear();
-			now = 0; frame = 0; Time.deltaTime = 0; Time.timeScale = 1;
+			now = 0; frame = 0; Time.deltaTime = 0;
 			Input.Clear();
 			LevelAsked = null; Quitted = false; Application.loadedLevel = 0;
 			AudioListener.volume = 1; AudioListener.pause = false;
@@ -51,7 +51,7 @@ namespace UnityEngine
 		public static void Step(float step = 1f / 60f)
 		{
 			frame++;
-			Time.deltaTime = step * Time.timeScale;
+			Time.deltaTime = step;
 			now += Time.deltaTime;
 			Input.NextFrame();
 			foreach (MonoBehaviour s in Scripts().Where(s => !s.started))

@@ -22,7 +22,6 @@ namespace UnityEngine
 	{
 		public static float time => (float)Engine.now;
 		public static float deltaTime { get; internal set; }
-		public static float timeScale = 1f;
 	}
 
 	public static class Input

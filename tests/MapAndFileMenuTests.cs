@@ -47,19 +47,47 @@ public class MapAndFileMenuTests
 	}
 
 	[Fact]
-	public void MWhilePausedLeavesTheFlagAndTheOtherMapShowsItsTextureAndStopsItsPause()
+	public void MapAndBookOpenAndCloseOverThePauseAndPThenResumes()
 	{
 		Scene.Fresh();
-		Pause_con_AMMO_GUI_4.SPARA = 1;
-		ATTIVA_GUI_TEXTURE_MAP_CON_M.fadeinperlibro = 2;
 		GameObject p = Scene.Player();
+		var book = p.GetComponent<ATTIVA_GUI_TEXTURE_CONTROLS_CON_C>();
+		book.ControlsTexture = new Texture2D();
+		Engine.Press("p");
+		Engine.Run(1);
+
+		Engine.Press("m");
+		Engine.Run(1);
+		Assert.Equal((2, 1), (ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN.fadeinperlibro, Pause_con_AMMO_GUI_4.SPARA));
+		Assert.False(Scene.On(p, "Pause_con_AMMO_GUI_4"));
+		Engine.Press("m");
+		Engine.Run(1.15f);
+		Assert.True(Scene.AllOn(p));
+
+		Engine.Press("c");
+		Engine.Run(1);
+		Assert.Equal(2, ATTIVA_GUI_TEXTURE_CONTROLS_CON_C.fadeinperlibro);
+		Assert.InRange(Scene.Alpha(book.ControlsTexture), 0.5f, 1f);
+		Engine.Press("c");
+		Engine.Run(2);
+		Assert.Equal((true, 1, 0f), (Scene.AllOn(p), Pause_con_AMMO_GUI_4.SPARA, Scene.Alpha(book.ControlsTexture)));
+
+		Engine.Press("p");
+		Engine.Step();
+		Assert.Equal(2, Pause_con_AMMO_GUI_4.SPARA);
+	}
+
+	[Fact]
+	public void TheOtherMapShowsItsTextureAndStopsItsPauseUntilClosed()
+	{
+		Scene.Fresh();
+		ATTIVA_GUI_TEXTURE_MAP_CON_M.fadeinperlibro = 2;
 		var other = Scene.Hud<ATTIVA_GUI_TEXTURE_MAP_CON_M>();
 		Scene.Add<Pause_con_AMMO_GUI_4>(other.gameObject);
 
 		Engine.Press("m");
 		Engine.Step();
-		Assert.Equal((2, 1, true, false), (ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN.fadeinperlibro, ATTIVA_GUI_TEXTURE_MAP_CON_M.fadeinperlibro, other.guiTexture.enabled, Scene.On(other.gameObject, "Pause_con_AMMO_GUI_4")));
-		Assert.False(Scene.On(p, "Pause_con_AMMO_GUI_4"));
+		Assert.Equal((1, true, false), (ATTIVA_GUI_TEXTURE_MAP_CON_M.fadeinperlibro, other.guiTexture.enabled, Scene.On(other.gameObject, "Pause_con_AMMO_GUI_4")));
 
 		Engine.Press("m");
 		Engine.Run(1);

@@ -98,10 +98,6 @@ public class MenuTests
 		Engine.Step();
 		Assert.False(AudioListener.pause);
 		Assert.All(Alphas(), a => Assert.InRange(a, 0.99f, 1f));
-		Time.timeScale = 0;
-		Engine.Run(30f);
-		Assert.Null(Engine.LevelAsked);
-		Time.timeScale = 1;
 		Engine.Run(19.9f);
 		Assert.Null(Engine.LevelAsked);
 		Assert.Equal(new[] { 0f, 0f, 0f }, Alphas());

@@ -22,12 +22,12 @@ public class PauseAndBookTests
 
 		Engine.Press("p");
 		Engine.Run(2);
-		Assert.Equal((1, 0f, 0), (Pause_con_AMMO_GUI_4.SPARA, Time.timeScale, Scene.Count("enemyProjectile2")));
+		Assert.Equal((1, 0), (Pause_con_AMMO_GUI_4.SPARA, Scene.Count("enemyProjectile2")));
 		Assert.All(shown, t => Assert.True(t.guiTexture.enabled));
 
 		Engine.Press("p");
 		Engine.Step();
-		Assert.Equal((2, 1f, 1), (Pause_con_AMMO_GUI_4.SPARA, Time.timeScale, Scene.Count("enemyProjectile2")));
+		Assert.Equal((2, 1), (Pause_con_AMMO_GUI_4.SPARA, Scene.Count("enemyProjectile2")));
 		Assert.All(shown, t => Assert.False(t.guiTexture.enabled));
 	}
 

@@ -2,7 +2,8 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// On the player: P pauses the game and P again resumes it.
+/// On the player: P sets the pause flag SPARA and P again clears it. Game time runs on; the
+/// enemies, the torch, the menus and shooting check SPARA themselves.
 /// </summary>
 [Serializable]
 public class Pause_con_AMMO_GUI_4 : MonoBehaviour
@@ -20,12 +21,10 @@ public class Pause_con_AMMO_GUI_4 : MonoBehaviour
 			if (SPARA == 2)
 			{
 				SPARA = 1;
-				Time.timeScale = 0f;
 			}
 			else
 			{
 				SPARA = 2;
-				Time.timeScale = 1f;
 			}
 		}
 	}
