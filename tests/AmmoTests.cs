@@ -54,6 +54,9 @@ public class AmmoTests
 		var p = Scene.Player();
 		Assert.True(Scene.Hit(p, "MUNIZIONI"));
 		Assert.Equal((6, 11, 1, 2), (fireBall_CON_CURA_E_FINALE_AMMO_GUI_4.ammo, AmmoControl.AMMO, fireBall_CON_CURA_E_FINALE_AMMO_GUI_4.YOUDONTNEEDAMMO_TEXTURE, fireBall_CON_CURA_E_FINALE_AMMO_GUI_4.YOUGETAMMO_TEXTURE));
+		fireBall_CON_CURA_E_FINALE_AMMO_GUI_4.ammo = 1;
+		Assert.False(Scene.Hit(p, "MUNIZIONI"));
+		Assert.Equal((6, 2, 1), (fireBall_CON_CURA_E_FINALE_AMMO_GUI_4.ammo, fireBall_CON_CURA_E_FINALE_AMMO_GUI_4.YOUDONTNEEDAMMO_TEXTURE, fireBall_CON_CURA_E_FINALE_AMMO_GUI_4.YOUGETAMMO_TEXTURE));
 
 		Scene.Fresh();
 		p = Scene.Thing("Player");
@@ -72,12 +75,15 @@ public class AmmoTests
 		p = Scene.Thing("Player");
 		Scene.Child(p, "spawnPoint");
 		var s = Scene.Add<SharedAmmoPlayerController>(p);
-		(s.ammo, AmmoControl.AMMO, s.bullitPrefab) = (6, 6, Scene.Prefab("b"));
+		SharedAmmoPlayerController.gotHit = false;
+		(s.ammo, AmmoControl.AMMO, s.bullitPrefab, s.tumbleSpeed) = (6, 6, Scene.Prefab("b"), 100);
 		Assert.True(Scene.Hit(p, "MUNIZIONI"));
 		Fire2();
 		Assert.Equal((5, 5, 1), (s.ammo, AmmoControl.AMMO, Shots()));
 		Assert.False(Scene.Hit(p, "MUNIZIONI"));
 		Assert.Equal((10, 10), (s.ammo, AmmoControl.AMMO));
+		Engine.Run(1);
+		Assert.Equal((100, false), (s.tumbleSpeed, SharedAmmoPlayerController.gotHit));
 
 		Scene.Fresh();
 		p = Scene.Thing("Player");

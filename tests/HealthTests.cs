@@ -20,6 +20,9 @@ public class HealthTests
 		Assert.Equal((3, 1), (HealthControl.LIVES, fireBall_CON_CURA_E_FINALE_AMMO_GUI_4.YOUDONTNEEDHEALTH_TEXTURE));
 		Assert.False(Scene.Hit(p, "enemyProjectile"));
 		Assert.Same(h[1], hud.guiTexture.texture);
+		Assert.False(Scene.Hit(p, "CURA"));
+		Assert.Equal((3, 1, 2), (HealthControl.LIVES, fireBall_CON_CURA_E_FINALE_AMMO_GUI_4.YOUGETHEALTH_TEXTURE, fireBall_CON_CURA_E_FINALE_AMMO_GUI_4.YOUDONTNEEDHEALTH_TEXTURE));
+		Scene.Hit(p, "enemyProjectile");
 		Assert.False(Scene.Hit(p, "enemyProjectile"));
 		Assert.Equal((1, h[0], true), (HealthControl.LIVES, hud.guiTexture.texture, f.HitByEnemy.isPlaying));
 		Assert.False(Scene.Hit(p, "CURA"));

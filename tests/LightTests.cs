@@ -31,7 +31,7 @@ public class LightTests
 	}
 
 	[Fact]
-	public void FlickerAndPoleLightsAlternateTheirRange()
+	public void FlickerAndPoleLightsAlternateTheirRangeAndThePoleBlinks()
 	{
 		Scene.Fresh();
 		var f = new GameObject("Flicker");
@@ -42,12 +42,12 @@ public class LightTests
 		Light pl = b.PoleLight = pole.AddComponent<Light>();
 		b.waitingTime = 1;
 		var seen = new List<(float, float, bool)>();
-		foreach (float t in new[] { 0.3f, 1, 0.5f, 0.6f, 0.4f })
+		foreach (float t in new[] { 0.3f, 0.6f, 0.5f, 0.7f, 0.6f })
 		{
 			Engine.Run(t);
 			seen.Add((fl.range, pl.range, pl.enabled));
 		}
-		Assert.Equal(new[] { (3f, 3f, true), (3f, 0.5f, true), (0.5f, 0.5f, false), (3f, 3f, true), (0.5f, 3f, false) }, seen);
+		Assert.Equal(new[] { (3f, 3f, true), (0.5f, 3f, false), (3f, 0.5f, true), (3f, 3f, false), (0.5f, 3f, true) }, seen);
 	}
 
 	[Fact]

@@ -44,6 +44,8 @@ public class MapAndFileMenuTests
 		Assert.True(Scene.AllOn(p));
 		Engine.Run(0.3f);
 		Assert.Equal(0f, Scene.Alpha(map.fadeOutTexture));
+		foreach (float t in new[] { 0.5f, 0.5f, 1 }) { Engine.Press("m"); Engine.Run(t); }
+		Assert.Equal(new[] { "ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN" }, Scene.PlayerScripts.Where(s => Scene.On(p, s)));
 	}
 
 	[Fact]
@@ -94,6 +96,9 @@ public class MapAndFileMenuTests
 		Assert.Equal((2, true, true, false), (ATTIVA_GUI_TEXTURE_MAP_CON_M.fadeinperlibro, other.guiTexture.enabled, Scene.On(other.gameObject, "Pause_con_AMMO_GUI_4"), other.CloseBook.isPlaying));
 		Engine.Run(0.2f);
 		Assert.Equal((false, true), (other.guiTexture.enabled, other.CloseBook.isPlaying));
+		other.CloseBook.Stop();
+		foreach (float t in new[] { 0.1f, 0.5f, 1 }) { Engine.Press("m"); Engine.Run(t); }
+		Assert.Equal((true, false), (other.guiTexture.enabled, other.CloseBook.isPlaying));
 	}
 
 	[Fact]

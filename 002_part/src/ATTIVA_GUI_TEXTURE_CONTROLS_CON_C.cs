@@ -39,6 +39,7 @@ public class ATTIVA_GUI_TEXTURE_CONTROLS_CON_C : MonoBehaviour {
 				StartCoroutine (FADEINOUT_STOPTIME ());
 			}
 			else { 
+				StopAllCoroutines();
 				
 				((Behaviour)GetComponent ( "Pause_con_AMMO_GUI_4" )).enabled = true;
 				((Behaviour)GetComponent ( "F_FOR_FILEMENU" )).enabled = true;

@@ -26,6 +26,7 @@ public partial class ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN : MonoBehaviour
 	public virtual void  Update (){
 		if (Input.GetKeyDown("m")) {
 			if (!map){
+				StopAllCoroutines();
 				if(Pause_con_AMMO_GUI_4.SPARA == 2){
 					fadeinperlibro = 1;
 				}

@@ -29,8 +29,8 @@ public class Audio_Salto : MonoBehaviour
     {
         // FixedUpdate reads Time.deltaTime as the fixed step, so the countdown tracks game time.
         myTimer -= Time.deltaTime;
-        // Once expired, Play restarts the sound every fixed step while Jump is held.
-        if (!(myTimer > 0) && Input.GetButton("Jump"))
+        // Once expired, the sound plays through and starts again while Jump is held.
+        if (!(myTimer > 0) && Input.GetButton("Jump") && !mySound.isPlaying)
         {
             mySound.Play();
         }

@@ -84,6 +84,7 @@ public class F_FOR_FILEMENU : MonoBehaviour
             {
                 // Opening: the sound plays after 0.1 s, the overlay fade starts after 0.4 s and
                 // the buttons appear after 0.7 s.
+                StopAllCoroutines();
                 StartCoroutine(AperturaFileMenuAudio());
 
                 Screen.showCursor = true;

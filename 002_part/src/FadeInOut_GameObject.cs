@@ -49,7 +49,7 @@ public class FadeInOut_GameObject : MonoBehaviour
 
         float t = 0;
 
-        // With a fadeTime of 0 or less the loop never runs, and only the faded state flips.
+        // With a fadeTime of 0 or less the loop never runs, and the color is set at once.
         while (t < fadeTime)
         {
             renderer.material.color = Color.Lerp(fadedColor, solidColor, t / fadeTime);
@@ -58,6 +58,7 @@ public class FadeInOut_GameObject : MonoBehaviour
 
             t += Time.deltaTime;
         }
+        renderer.material.color = solidColor;
 
         fading = false;
 
@@ -78,6 +79,7 @@ public class FadeInOut_GameObject : MonoBehaviour
 
             t += Time.deltaTime;
         }
+        renderer.material.color = fadedColor;
 
         fading = false;
 

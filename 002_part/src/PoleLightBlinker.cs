@@ -26,6 +26,8 @@ public class PoleLightBlinker : MonoBehaviour
 
     public virtual IEnumerator Start()
     {
+        // One blink loop (off 0.6 s, on 0.6 s) runs beside the range flicker.
+        StartCoroutine_Auto(PoleLightOnOff());
         while (true)
         {
             if (PoleLight.range == normalRange)
@@ -33,18 +35,18 @@ public class PoleLightBlinker : MonoBehaviour
             else
                 PoleLight.range = normalRange;
             yield return new WaitForSeconds(waitingTime);
-            // This runs on every pass, so a new blink (off 0.6 s after the call, on again 0.6 s
-            // later) starts every 0.05 s, and the blinks overlap.
-            StartCoroutine_Auto(PoleLightOnOff());
         }
     }
 
     public virtual IEnumerator PoleLightOnOff()
     {
-        yield return new WaitForSeconds(0.6f);
-        PoleLight.enabled = false;
-        yield return new WaitForSeconds(0.6f);
-        PoleLight.enabled = true;
+        while (true)
+        {
+            yield return new WaitForSeconds(0.6f);
+            PoleLight.enabled = false;
+            yield return new WaitForSeconds(0.6f);
+            PoleLight.enabled = true;
+        }
     }
 
     public virtual void Main()

@@ -15,10 +15,9 @@ public class SharedAmmoPlayerController : MonoBehaviour
     //// used to backup the values of the editor variables
     private float[] backup;
     public int ammo = 10;
-    public SharedAmmoPlayerController()
+    public virtual void Start()
     {
-        // This runs before Unity applies Inspector values, so the backup holds the code defaults
-        // 800, 0.01 and 0.01.
+        // Start runs after Unity applies Inspector values, so the backup holds the tuned values.
         backup = new float[]{tumbleSpeed,decreaseTime,decayTime};
     }
     public virtual void  LateUpdate()

@@ -28,6 +28,7 @@ public class ATTIVA_GUI_TEXTURE_MAP_CON_M : MonoBehaviour {
 		// script. Closing re-enables it at once, but the map hides only after the fade.
 		if(Input.GetKeyDown("m")){		
 		if(!map){			
+                 StopAllCoroutines();
                  fadeinperlibro = 1;  
                  TurningPage.Play();	
                  StartCoroutine(FADEINOUT_STOPTIME());

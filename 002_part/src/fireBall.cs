@@ -14,10 +14,9 @@ public class fireBall : MonoBehaviour
     public static bool gotHit = false;
     //// used to backup the values of the editor variables
     private float[] backup;
-    public fireBall()
+    public virtual void Start()
     {
-        // This runs before Unity applies Inspector values, so the backup holds the code defaults
-        // 800, 0.01 and 0.01.
+        // Start runs after Unity applies Inspector values, so the backup holds the tuned values.
         backup = new float[]{tumbleSpeed,decreaseTime,decayTime};
     }
     public virtual void  LateUpdate()

@@ -126,9 +126,9 @@ public class fireBall_CON_CURA_E_FINALE_AMMO_GUI_4 : MonoBehaviour {
 			YOUGETHEALTH_TEXTURE = 1;
 			}else YOUGETHEALTH_TEXTURE = 2;
 	
-	// Runs after the heal above, so healing from 2 to 3 also sets the not-needed flag.
+	// Runs after the heal above, so it shows only when the pickup was not taken.
 	if (hit.gameObject.tag == "CURA")
-		if(HealthControl.LIVES > 2){ 
+		if(HealthControl.LIVES > 2 && YOUGETHEALTH_TEXTURE == 2){ 
     		gotHit = true;					
 			YOUDONTNEEDHEALTH_TEXTURE = 1;
 			}else YOUDONTNEEDHEALTH_TEXTURE = 2;
@@ -143,9 +143,9 @@ public class fireBall_CON_CURA_E_FINALE_AMMO_GUI_4 : MonoBehaviour {
 			YOUGETAMMO_TEXTURE = 1;
 			}else YOUGETAMMO_TEXTURE = 2;
 			
-	// Checked after the refill, so a pickup taken at 1 to 5 ammo also sets the not-needed flag.
+	// Checked after the refill, so it shows only when the pickup was not taken.
 	if (hit.gameObject.tag == "MUNIZIONI")
-		if(ammo > 5){ 
+		if(ammo > 5 && YOUGETAMMO_TEXTURE == 2){ 
     		gotHit = true;					
 			YOUDONTNEEDAMMO_TEXTURE = 1;
 			}else YOUDONTNEEDAMMO_TEXTURE = 2;
