@@ -3,7 +3,7 @@ using System;
 
 [Serializable]
 public class ASCIA_ATTACK : MonoBehaviour {
-	public object distance;
+	public float distance;
 	public Transform target;
 	public float lookAtDistance = 15.0f;
 	public Transform bullitPrefab;
@@ -29,11 +29,11 @@ public class ASCIA_ATTACK : MonoBehaviour {
 		Shoot ( seconds );
 	}
 
-	public virtual void  Shoot ( object seconds  ){
+	public virtual void  Shoot ( int seconds  ){
 
 
 
-				if (HealthControl.LIVES > 0 && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(seconds, savedTime)) {
+				if (HealthControl.LIVES > 0 && seconds != savedTime) {
 
 						// Needs a child named spawnPoint and a prefab carrying a Rigidbody.
 						Transform instantiatedProjectile2 = (Transform)Instantiate(bullitPrefab, transform.Find ("spawnPoint").transform.position, Quaternion.identity);
@@ -42,7 +42,7 @@ public class ASCIA_ATTACK : MonoBehaviour {
 
 						instantiatedProjectile2.rigidbody.AddForce (transform.forward * 10);
 
-						savedTime = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(seconds);
+						savedTime = seconds;
 				}
 
 

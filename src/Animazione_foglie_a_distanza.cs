@@ -5,11 +5,7 @@ using UnityEngine;
 [Serializable]
 public class Animazione_foglie_a_distanza : MonoBehaviour
 {
-    /// <summary>
-    /// Typed as object, so the comparisons below go through Boo runtime operator dispatch on a
-    /// boxed float.
-    /// </summary>
-    public object distance;
+    public float distance;
     public Transform target;
     public float lookAtDistance;
     public float attackRange;
@@ -32,14 +28,14 @@ public class Animazione_foglie_a_distanza : MonoBehaviour
         {
             distance = Vector3.Distance(target.position, transform.position);
             // Inside lookAtDistance (4 by default) the attacking flag is cleared each frame.
-            if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", distance, lookAtDistance)))
+            if (distance < lookAtDistance)
             {
                 isItAttacking = false;
                 lookAt();
             }
             // Within attackRange (3) this runs every frame, so a new attack coroutine starts each
             // frame until the object is destroyed.
-            if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", distance, attackRange)))
+            if (distance < attackRange)
             {
                 StartCoroutine(attack());
             }

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -51,11 +50,11 @@ public class CEMETERYGATE : MonoBehaviour
 				FADEOUTOPENDOOR();
 				// The player components are disabled by name, so the player cannot move, shoot or
 				// pause while the level loads.
-				RuntimeServices.SetProperty(this.GetComponent("fireBall_CON_CURA_E_FINALE_AMMO_GUI_4"), "enabled", false);
-				RuntimeServices.SetProperty(this.GetComponent("PlatformCharacterController"), "enabled", false);
-				RuntimeServices.SetProperty(this.GetComponent("NormalCharacterMotor"), "enabled", false);
-				RuntimeServices.SetProperty(this.GetComponent("Pause_con_AMMO_GUI_4"), "enabled", false);
-				RuntimeServices.SetProperty(this.GetComponent("ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN"), "enabled", false);
+				((Behaviour)GetComponent("fireBall_CON_CURA_E_FINALE_AMMO_GUI_4")).enabled = false;
+				((Behaviour)GetComponent("PlatformCharacterController")).enabled = false;
+				((Behaviour)GetComponent("NormalCharacterMotor")).enabled = false;
+				((Behaviour)GetComponent("Pause_con_AMMO_GUI_4")).enabled = false;
+				((Behaviour)GetComponent("ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN")).enabled = false;
 				// At a speed of 0.3 per second, the fade reaches only about 0.6 opacity before the
 				// load.
 				yield return new WaitForSeconds((float)2);

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -41,10 +40,10 @@ public class DOOR02 : MonoBehaviour
 			gotHit = true;
 			// Control is locked before the sound and fade start, so no input is read during the
 			// transition.
-			RuntimeServices.SetProperty(this.GetComponent("fireBall_CON_CURA_E_FINALE_AMMO_GUI_4"), "enabled", false);
-			RuntimeServices.SetProperty(this.GetComponent("PlatformCharacterController"), "enabled", false);
-			RuntimeServices.SetProperty(this.GetComponent("NormalCharacterMotor"), "enabled", false);
-			RuntimeServices.SetProperty(this.GetComponent("Pause_con_AMMO_GUI_4"), "enabled", false);
+			((Behaviour)GetComponent("fireBall_CON_CURA_E_FINALE_AMMO_GUI_4")).enabled = false;
+			((Behaviour)GetComponent("PlatformCharacterController")).enabled = false;
+			((Behaviour)GetComponent("NormalCharacterMotor")).enabled = false;
+			((Behaviour)GetComponent("Pause_con_AMMO_GUI_4")).enabled = false;
 			Door_02_Open.Play();
 			GUI_UsedKeyHouseforDoor02 = 1;
 			FADEOUTOPENDOOR();

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -23,7 +22,7 @@ public class Disable_GUI_You_Get_Code_Mansion : MonoBehaviour
     public virtual System.Collections.IEnumerator DisableGUITexture()
     {
         yield return new WaitForSeconds((float)2);
-        RuntimeServices.SetProperty(GetComponent("GUI_You_Get_Code_Mansion"), "enabled", (object)false);
+        ((Behaviour)GetComponent("GUI_You_Get_Code_Mansion")).enabled = false;
         StopGUIYougetcodemansion = 1;
     }
 

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -22,7 +21,7 @@ public class Disable_GUI_You_Get_File_05 : MonoBehaviour
     public virtual System.Collections.IEnumerator DisableGUITexture()
     {
         yield return new WaitForSeconds((float)2);
-        RuntimeServices.SetProperty(GetComponent("GUI_You_Get_File_05"), "enabled", (object)false);
+        ((Behaviour)GetComponent("GUI_You_Get_File_05")).enabled = false;
         StopGUIYougetfile05 = 1;
     }
 

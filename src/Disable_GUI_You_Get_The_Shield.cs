@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -8,7 +7,7 @@ public class Disable_GUI_You_Get_The_Shield : MonoBehaviour
     public virtual void Update()
     {
         // Checked every frame, and the notice component is found by its type name string.
-        if (GUI_You_Get_The_Shield.StopGUIYougetTheShield == 1) RuntimeServices.SetProperty(GetComponent("GUI_You_Get_The_Shield"), "enabled", (object)false);
+        if (GUI_You_Get_The_Shield.StopGUIYougetTheShield == 1) ((Behaviour)GetComponent("GUI_You_Get_The_Shield")).enabled = false;
     }
 
     public virtual void Main()

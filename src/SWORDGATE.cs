@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -63,13 +62,13 @@ public class SWORDGATE : MonoBehaviour
 				this.FADEOUTOPENDOOR();
 				// Components are looked up by name on this same GameObject, so the names must
 				// match the attached scripts exactly.
-				RuntimeServices.SetProperty(this.GetComponent("fireBall_CON_CURA_E_FINALE_AMMO_GUI_4"), "enabled", false);
-				RuntimeServices.SetProperty(this.GetComponent("PlatformCharacterController"), "enabled", false);
-				RuntimeServices.SetProperty(this.GetComponent("NormalCharacterMotor"), "enabled", false);
-				RuntimeServices.SetProperty(this.GetComponent("Pause_con_AMMO_GUI_4"), "enabled", false);
-				RuntimeServices.SetProperty(this.GetComponent("ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN"), "enabled", false);
-				RuntimeServices.SetProperty(this.GetComponent("F_FOR_FILEMENU"), "enabled", false);
-				RuntimeServices.SetProperty(this.GetComponent("ATTIVA_GUI_TEXTURE_CONTROLS_CON_C"), "enabled", false);
+				((Behaviour)GetComponent("fireBall_CON_CURA_E_FINALE_AMMO_GUI_4")).enabled = false;
+				((Behaviour)GetComponent("PlatformCharacterController")).enabled = false;
+				((Behaviour)GetComponent("NormalCharacterMotor")).enabled = false;
+				((Behaviour)GetComponent("Pause_con_AMMO_GUI_4")).enabled = false;
+				((Behaviour)GetComponent("ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN")).enabled = false;
+				((Behaviour)GetComponent("F_FOR_FILEMENU")).enabled = false;
+				((Behaviour)GetComponent("ATTIVA_GUI_TEXTURE_CONTROLS_CON_C")).enabled = false;
 				// alpha rises about 0.3 × 2 = 0.6 in this time, so the screen is not fully black
 				// when the level loads.
 				yield return new WaitForSeconds(2f);

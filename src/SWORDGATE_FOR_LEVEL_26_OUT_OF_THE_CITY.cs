@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -46,13 +45,13 @@ public class SWORDGATE_FOR_LEVEL_26_OUT_OF_THE_CITY : MonoBehaviour
 			this.FADEOUTOPENDOOR();
 			// Disables player control and menu scripts on this GameObject by name during the
 			// transition.
-			RuntimeServices.SetProperty(this.GetComponent("fireBall_CON_CURA_E_FINALE_AMMO_GUI_4"), "enabled", false);
-			RuntimeServices.SetProperty(this.GetComponent("PlatformCharacterController"), "enabled", false);
-			RuntimeServices.SetProperty(this.GetComponent("NormalCharacterMotor"), "enabled", false);
-			RuntimeServices.SetProperty(this.GetComponent("Pause_con_AMMO_GUI_4"), "enabled", false);
-			RuntimeServices.SetProperty(this.GetComponent("ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN"), "enabled", false);
-			RuntimeServices.SetProperty(this.GetComponent("F_FOR_FILEMENU"), "enabled", false);
-			RuntimeServices.SetProperty(this.GetComponent("ATTIVA_GUI_TEXTURE_CONTROLS_CON_C"), "enabled", false);
+			((Behaviour)GetComponent("fireBall_CON_CURA_E_FINALE_AMMO_GUI_4")).enabled = false;
+			((Behaviour)GetComponent("PlatformCharacterController")).enabled = false;
+			((Behaviour)GetComponent("NormalCharacterMotor")).enabled = false;
+			((Behaviour)GetComponent("Pause_con_AMMO_GUI_4")).enabled = false;
+			((Behaviour)GetComponent("ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN")).enabled = false;
+			((Behaviour)GetComponent("F_FOR_FILEMENU")).enabled = false;
+			((Behaviour)GetComponent("ATTIVA_GUI_TEXTURE_CONTROLS_CON_C")).enabled = false;
 			// Waits only 1 s, so alpha reaches about 0.3 before the level loads.
 			yield return new WaitForSeconds(1f);
 			Application.LoadLevel("Prototype_Night_Level26_Out_Of_The_School");

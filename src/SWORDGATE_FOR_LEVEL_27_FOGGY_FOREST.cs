@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -45,13 +44,13 @@ public class SWORDGATE_FOR_LEVEL_27_FOGGY_FOREST : MonoBehaviour
 			this.FADEOUTOPENDOOR();
 			// Components are found by name on this GameObject and disabled so the player cannot
 			// act during the fade.
-			RuntimeServices.SetProperty(this.GetComponent("fireBall_CON_CURA_E_FINALE_AMMO_GUI_4"), "enabled", false);
-			RuntimeServices.SetProperty(this.GetComponent("PlatformCharacterController"), "enabled", false);
-			RuntimeServices.SetProperty(this.GetComponent("NormalCharacterMotor"), "enabled", false);
-			RuntimeServices.SetProperty(this.GetComponent("Pause_con_AMMO_GUI_4"), "enabled", false);
-			RuntimeServices.SetProperty(this.GetComponent("ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN"), "enabled", false);
-			RuntimeServices.SetProperty(this.GetComponent("F_FOR_FILEMENU"), "enabled", false);
-			RuntimeServices.SetProperty(this.GetComponent("ATTIVA_GUI_TEXTURE_CONTROLS_CON_C"), "enabled", false);
+			((Behaviour)GetComponent("fireBall_CON_CURA_E_FINALE_AMMO_GUI_4")).enabled = false;
+			((Behaviour)GetComponent("PlatformCharacterController")).enabled = false;
+			((Behaviour)GetComponent("NormalCharacterMotor")).enabled = false;
+			((Behaviour)GetComponent("Pause_con_AMMO_GUI_4")).enabled = false;
+			((Behaviour)GetComponent("ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN")).enabled = false;
+			((Behaviour)GetComponent("F_FOR_FILEMENU")).enabled = false;
+			((Behaviour)GetComponent("ATTIVA_GUI_TEXTURE_CONTROLS_CON_C")).enabled = false;
 			// Alpha reaches about 0.6 in 2 s, so the load happens before full black.
 			yield return new WaitForSeconds(2f);
 			Application.LoadLevel("Prototype_Night_Level27_Foggy_Forest");

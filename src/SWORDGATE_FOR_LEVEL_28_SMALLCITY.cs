@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -44,13 +43,13 @@ public class SWORDGATE_FOR_LEVEL_28_SMALLCITY : MonoBehaviour
 			gotHit = true;
 			this.FADEOUTOPENDOOR();
 			// Disables control and menu scripts on this GameObject by name for the transition.
-			RuntimeServices.SetProperty(this.GetComponent("fireBall_CON_CURA_E_FINALE_AMMO_GUI_4"), "enabled", false);
-			RuntimeServices.SetProperty(this.GetComponent("PlatformCharacterController"), "enabled", false);
-			RuntimeServices.SetProperty(this.GetComponent("NormalCharacterMotor"), "enabled", false);
-			RuntimeServices.SetProperty(this.GetComponent("Pause_con_AMMO_GUI_4"), "enabled", false);
-			RuntimeServices.SetProperty(this.GetComponent("ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN"), "enabled", false);
-			RuntimeServices.SetProperty(this.GetComponent("F_FOR_FILEMENU"), "enabled", false);
-			RuntimeServices.SetProperty(this.GetComponent("ATTIVA_GUI_TEXTURE_CONTROLS_CON_C"), "enabled", false);
+			((Behaviour)GetComponent("fireBall_CON_CURA_E_FINALE_AMMO_GUI_4")).enabled = false;
+			((Behaviour)GetComponent("PlatformCharacterController")).enabled = false;
+			((Behaviour)GetComponent("NormalCharacterMotor")).enabled = false;
+			((Behaviour)GetComponent("Pause_con_AMMO_GUI_4")).enabled = false;
+			((Behaviour)GetComponent("ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN")).enabled = false;
+			((Behaviour)GetComponent("F_FOR_FILEMENU")).enabled = false;
+			((Behaviour)GetComponent("ATTIVA_GUI_TEXTURE_CONTROLS_CON_C")).enabled = false;
 			// After 2 s alpha is about 0.6, not yet fully black.
 			yield return new WaitForSeconds(2f);
 			Application.LoadLevel("Prototype_Night_Level28_SmallCity_Fog");

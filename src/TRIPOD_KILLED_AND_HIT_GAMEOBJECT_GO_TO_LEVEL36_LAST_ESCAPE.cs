@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class TRIPOD_KILLED_AND_HIT_GAMEOBJECT_GO_TO_LEVEL36_LAST_ESCAPE : MonoBehaviour
@@ -63,13 +62,13 @@ public class TRIPOD_KILLED_AND_HIT_GAMEOBJECT_GO_TO_LEVEL36_LAST_ESCAPE : MonoBe
 			FADEOUTOPENDOOR();
 			// Components are looked up by type name at runtime, so renaming any of these scripts
 			// silently breaks the lookup.
-			RuntimeServices.SetProperty(GetComponent("fireBall_CON_CURA_E_FINALE_AMMO_GUI_4"), "enabled", false);
-			RuntimeServices.SetProperty(GetComponent("PlatformCharacterController"), "enabled", false);
-			RuntimeServices.SetProperty(GetComponent("NormalCharacterMotor"), "enabled", false);
-			RuntimeServices.SetProperty(GetComponent("Pause_con_AMMO_GUI_4"), "enabled", false);
-			RuntimeServices.SetProperty(GetComponent("ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN"), "enabled", false);
-			RuntimeServices.SetProperty(GetComponent("F_FOR_FILEMENU"), "enabled", false);
-			RuntimeServices.SetProperty(GetComponent("ATTIVA_GUI_TEXTURE_CONTROLS_CON_C"), "enabled", false);
+			((Behaviour)GetComponent("fireBall_CON_CURA_E_FINALE_AMMO_GUI_4")).enabled = false;
+			((Behaviour)GetComponent("PlatformCharacterController")).enabled = false;
+			((Behaviour)GetComponent("NormalCharacterMotor")).enabled = false;
+			((Behaviour)GetComponent("Pause_con_AMMO_GUI_4")).enabled = false;
+			((Behaviour)GetComponent("ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN")).enabled = false;
+			((Behaviour)GetComponent("F_FOR_FILEMENU")).enabled = false;
+			((Behaviour)GetComponent("ATTIVA_GUI_TEXTURE_CONTROLS_CON_C")).enabled = false;
 			// The fade climbs from 0 toward 1 at 0.3 per second, about 3.3 s in all, so the level
 			// loads at roughly alpha 0.9.
 			yield return new WaitForSeconds(3f);

@@ -1,15 +1,10 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class TRIPOD_LIGHTHOUSE : MonoBehaviour
 {
-	/// <summary>
-	/// distance is held as object, so the comparisons below go through dynamic runtime operators on
-	/// a boxed float.
-	/// </summary>
-	public object distance;
+	public float distance;
 
 	public Transform target;
 
@@ -43,14 +38,14 @@ public class TRIPOD_LIGHTHOUSE : MonoBehaviour
 		if (Pause_con_AMMO_GUI_4.SPARA > 1 && ATTIVA_GUI_TEXTURE_CONTROLS_CON_C.fadeinperlibro == 2)
 		{
 			distance = Vector3.Distance(target.position, transform.position);
-			if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", distance, lookAtDistance)))
+			if (distance < lookAtDistance)
 			{
 				isItAttacking = false;
 				lookAt();
 			}
 			// attackRange 6.7 is inside lookAtDistance 20, so within 6.7 both lookAt and attack
 			// run in the same frame.
-			if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", distance, attackRange)))
+			if (distance < attackRange)
 			{
 				attack();
 			}
@@ -78,17 +73,17 @@ public class TRIPOD_LIGHTHOUSE : MonoBehaviour
 		}
 	}
 
-	public virtual void Shoot(object seconds)
+	public virtual void Shoot(int seconds)
 	{
 		// savedTime starts at 0, so nothing fires during the first 4 seconds. Firing also stops
 		// once LIVES reaches 0.
-		if (HealthControl.LIVES > 0 && !RuntimeServices.EqualityOperator(seconds, savedTime))
+		if (HealthControl.LIVES > 0 && seconds != savedTime)
 		{
 			// Needs a child named spawnPoint and a bullet prefab with a rigidbody.
 			Transform transform = (Transform)UnityEngine.Object.Instantiate(bullitPrefab, this.transform.Find("spawnPoint").transform.position, Quaternion.identity);
 			transform.gameObject.tag = "enemyProjectile2";
 			transform.rigidbody.AddForce(this.transform.forward * 500);
-			savedTime = RuntimeServices.UnboxInt32(seconds);
+			savedTime = seconds;
 		}
 	}
 
