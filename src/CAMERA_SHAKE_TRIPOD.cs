@@ -10,7 +10,7 @@ public class CAMERA_SHAKE_TRIPOD : MonoBehaviour
     {
         // Each frame while the attack flag is 1 starts another coroutine; each sets y to 1.4 after
         // 2.7 s.
-        if (TRIPOD.TripodAttack == 1) StartCoroutine_Auto(Camera_Shake());
+        if (TRIPOD.TripodAttack == 1) StartCoroutine(Camera_Shake());
     }
 
     public virtual IEnumerator Camera_Shake()

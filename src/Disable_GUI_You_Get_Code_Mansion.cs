@@ -12,7 +12,7 @@ public class Disable_GUI_You_Get_Code_Mansion : MonoBehaviour
 
     public virtual void Update()
     {
-        if (YOU_GET_CODE_MANSION.GETCODEMANSION == 1) StartCoroutine_Auto(DisableGUITexture());
+        if (YOU_GET_CODE_MANSION.GETCODEMANSION == 1) StartCoroutine(DisableGUITexture());
     }
 
     /// <summary>

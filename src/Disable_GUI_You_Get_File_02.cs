@@ -12,7 +12,7 @@ public class Disable_GUI_You_Get_File_02 : MonoBehaviour
 
     public virtual void Update()
     {
-        if (YOU_GET_FILE_02.GETFILE02 == 1) StartCoroutine_Auto(DisableGUITexture());
+        if (YOU_GET_FILE_02.GETFILE02 == 1) StartCoroutine(DisableGUITexture());
     }
 
     /// <summary>

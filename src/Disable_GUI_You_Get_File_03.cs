@@ -12,7 +12,7 @@ public class Disable_GUI_You_Get_File_03 : MonoBehaviour
 
     public virtual void Update()
     {
-        if (YOU_GET_FILE_03.GETFILE03 == 1) StartCoroutine_Auto(DisableGUITexture());
+        if (YOU_GET_FILE_03.GETFILE03 == 1) StartCoroutine(DisableGUITexture());
     }
 
     /// <summary>

@@ -12,7 +12,7 @@ public class Disable_GUI_You_Get_File_05 : MonoBehaviour
 
     public virtual void Update()
     {
-        if (YOU_GET_FILE_05.GETFILE05 == 1) StartCoroutine_Auto(DisableGUITexture());
+        if (YOU_GET_FILE_05.GETFILE05 == 1) StartCoroutine(DisableGUITexture());
     }
 
     /// <summary>

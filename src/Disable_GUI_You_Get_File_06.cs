@@ -12,7 +12,7 @@ public class Disable_GUI_You_Get_File_06 : MonoBehaviour
 
     public virtual void Update()
     {
-        if (YOU_GET_FILE_06.GETFILE06 == 1) StartCoroutine_Auto(DisableGUITexture());
+        if (YOU_GET_FILE_06.GETFILE06 == 1) StartCoroutine(DisableGUITexture());
     }
 
     /// <summary>

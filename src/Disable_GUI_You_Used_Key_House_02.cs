@@ -12,7 +12,7 @@ public class Disable_GUI_You_Used_Key_House_02 : MonoBehaviour
 
     public virtual void Update()
     {
-        if (YOU_GET_KEY02.GETKEY02 == 1) StartCoroutine_Auto(DisableGUITexture());
+        if (YOU_GET_KEY02.GETKEY02 == 1) StartCoroutine(DisableGUITexture());
     }
 
     /// <summary>

@@ -19,7 +19,7 @@ public class GUI_You_Get_The_Sword : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (YOU_GET_THE_SWORD.GETTHESWORD == 1) StartCoroutine_Auto(DisableGUITexture());
+		if (YOU_GET_THE_SWORD.GETTHESWORD == 1) StartCoroutine(DisableGUITexture());
 	}
 
 	public virtual IEnumerator DisableGUITexture()

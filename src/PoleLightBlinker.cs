@@ -24,7 +24,7 @@ public class PoleLightBlinker : MonoBehaviour
     public virtual IEnumerator Start()
     {
         // One blink loop (off 0.6 s, on 0.6 s) runs beside the range flicker.
-        StartCoroutine_Auto(PoleLightOnOff());
+        StartCoroutine(PoleLightOnOff());
         while (true)
         {
             if (PoleLight.range == normalRange)

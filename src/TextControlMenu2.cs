@@ -10,7 +10,7 @@ public class TextControlMenu2 : MonoBehaviour
 	{
 		// Time.time is scaled game time, so the 20 s wait stalls while timeScale is 0. After it
 		// ends, build index 2 loads.
-		yield return StartCoroutine_Auto(MyWaitFunction(20f));
+		yield return StartCoroutine(MyWaitFunction(20f));
 		Application.LoadLevel(2);
 	}
 

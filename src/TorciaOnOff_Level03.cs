@@ -20,7 +20,7 @@ public class TorciaOnOff_Level03 : MonoBehaviour
 
 	public virtual void Start()
 	{
-		StartCoroutine_Auto(Luce_Torcia_Tremante());
+		StartCoroutine(Luce_Torcia_Tremante());
 	}
 
 	/// <summary>

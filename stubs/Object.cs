@@ -101,8 +101,6 @@ namespace UnityEngine
 	{
 		public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartRoutine(this, routine);
 
-		public Coroutine StartCoroutine_Auto(IEnumerator routine) => StartCoroutine(routine);
-
 		public void StopAllCoroutines() { foreach (Coroutine c in Engine.routines) if (c.owner == this) c.done = true; }
 
 		public void Invoke(string methodName, float time) => Engine.invokes.Add((Engine.now + time, this, methodName));
