@@ -78,13 +78,8 @@ public class CEMETERYGATE : MonoBehaviour
 		// frame.
 		alpha = Mathf.Clamp01(alpha);
 		Color color = GUI.color;
-		float num2;
-		float a = (num2 = alpha);
-		Color color2 = color;
-		float num5;
-		color2.a = (num5 = a);
-		Color color3;
-		GUI.color = (color3 = color2);
+		color.a = alpha;
+		GUI.color = color;
 		GUI.depth = drawDepth;
 		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), fadeOutTexture);
 	}

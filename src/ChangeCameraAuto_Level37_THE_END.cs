@@ -51,9 +51,8 @@ public class ChangeCameraAuto_Level37_THE_END : MonoBehaviour
         // second a full fade takes about 20 seconds.
         alpha += (fadeDir * fadeSpeed * Time.deltaTime);
         alpha = Mathf.Clamp01(alpha);
-        float currentAlpha = alpha;
         Color guiColor = GUI.color;
-        guiColor.a = currentAlpha;
+        guiColor.a = alpha;
         GUI.color = guiColor;
         GUI.depth = drawDepth;
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fadeOutTexture);

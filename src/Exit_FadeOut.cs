@@ -45,18 +45,10 @@ public class Exit_FadeOut : MonoBehaviour
 		this.alpha += (float)this.fadeDir * this.fadeSpeed * Time.deltaTime;
 		this.alpha = Mathf.Clamp01(this.alpha);
 		Color color = GUI.color;
-		Color color2 = color;
-
-
-		float num;
-
-		num = this.alpha;
-
-		float num2 = num;
-		color2.a = num2;
-		global::UnityEngine.GUI.color = color2;
-		global::UnityEngine.GUI.depth = this.drawDepth;
-		global::UnityEngine.GUI.DrawTexture(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), this.fadeOutTexture);
+		color.a = this.alpha;
+		GUI.color = color;
+		GUI.depth = this.drawDepth;
+		GUI.DrawTexture(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), this.fadeOutTexture);
 	}
 
 	public virtual IEnumerator MyWaitFunction(float delay)

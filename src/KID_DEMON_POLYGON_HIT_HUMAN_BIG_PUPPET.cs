@@ -20,8 +20,8 @@ public class KID_DEMON_POLYGON_HIT_HUMAN_BIG_PUPPET : MonoBehaviour
 	{
 		fadeSpeed = 0.05f;
 		drawDepth = -1000;
-		alpha = 0f - 1f;
-		fadeDir = 0 - 1;
+		alpha = -1f;
+		fadeDir = -1;
 	}
 
 	static KID_DEMON_POLYGON_HIT_HUMAN_BIG_PUPPET()
@@ -34,17 +34,16 @@ public class KID_DEMON_POLYGON_HIT_HUMAN_BIG_PUPPET : MonoBehaviour
 		// At the default fadeSpeed of 0.05 per second, 1.8 seconds raise alpha to 0.09.
 		alpha += fadeDir * fadeSpeed * Time.deltaTime;	
 		alpha = Mathf.Clamp01(alpha);
-		Color @object = GUI.color;
-		float a;
-		@object.a = a = alpha;
-		GUI.color = @object;
+		Color color = GUI.color;
+		color.a = alpha;
+		GUI.color = color;
 		GUI.depth = drawDepth;
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fadeOutTexture);
 	}
 	
 	public virtual void fadeIn()
 	{
-		fadeDir = 0 - 1;
+		fadeDir = -1;
 	}
 	
 	public virtual void fadeOut()
@@ -55,7 +54,7 @@ public class KID_DEMON_POLYGON_HIT_HUMAN_BIG_PUPPET : MonoBehaviour
 	public virtual void FADEOUTDEAD()
 	{
 		// -1 clamps to 0 on the next OnGUI, so the fade always starts from transparent.
-		alpha = 0 - 1;
+		alpha = -1;
 		fadeOut();
 	}
 	

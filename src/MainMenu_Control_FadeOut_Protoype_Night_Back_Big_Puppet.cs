@@ -43,10 +43,9 @@ public class MainMenu_Control_FadeOut_Protoype_Night_Back_Big_Puppet : MonoBehav
         // Clamp keeps alpha in 0..1; at speed 0.3 a full fade takes about 3.3 seconds.
         alpha = Mathf.Clamp01(alpha);
 
-        Color val = GUI.color;
-        float num = alpha;
-        val.a = num;
-        GUI.color = val;
+        Color color = GUI.color;
+        color.a = alpha;
+        GUI.color = color;
         GUI.depth = drawDepth;
         // Redrawn every GUI pass over the whole screen, tinted by the alpha above.
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fadeOutTexture);

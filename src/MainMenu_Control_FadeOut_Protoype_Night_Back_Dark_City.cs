@@ -41,10 +41,9 @@ public class MainMenu_Control_FadeOut_Protoype_Night_Back_Dark_City : MonoBehavi
         // Without the clamp alpha would keep growing or go negative as fadeDir stays set.
         alpha = Mathf.Clamp01(alpha);
 
-        Color val = GUI.color;
-        float num = alpha;
-        val.a = num;
-        GUI.color = val;
+        Color color = GUI.color;
+        color.a = alpha;
+        GUI.color = color;
         GUI.depth = drawDepth;
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fadeOutTexture);
     }

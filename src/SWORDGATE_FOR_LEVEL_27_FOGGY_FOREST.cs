@@ -64,7 +64,7 @@ public class SWORDGATE_FOR_LEVEL_27_FOGGY_FOREST : MonoBehaviour
 		this.alpha = Mathf.Clamp01(this.alpha);
 		Color color = GUI.color;
 		color.a = this.alpha;
-		Color color2 = (GUI.color = color);
+		GUI.color = color;
 		GUI.depth = this.drawDepth;
 		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), this.fadeOutTexture);
 	}
