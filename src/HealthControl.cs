@@ -16,16 +16,16 @@ public class HealthControl : MonoBehaviour
 	public virtual void Update()
 	{
 		// Only 3, 2 and 1 change the texture; other values keep the last one shown.
-		int num = LIVES;
-		if (num == 3)
+		int lives = LIVES;
+		if (lives == 3)
 		{
 			this.guiTexture.texture = health3;
 		}
-		else if (num == 2)
+		else if (lives == 2)
 		{
 			this.guiTexture.texture = health2;
 		}
-		else if (num == 1)
+		else if (lives == 1)
 		{
 			this.guiTexture.texture = health1;
 		}

@@ -63,14 +63,10 @@ public class TRIPOD_LIGHTHOUSE : MonoBehaviour
 		isItAttacking = true;
 		transform.LookAt(target);
 		transform.Translate(0f, 0f, 0f);
-		int rhs = (int)Time.time;
-		int num = 2;
-		if (num != 0)
-		{
-			// Integer division puts time into 4-second buckets, so Shoot fires at most once per
-			// bucket. At 9.7 s the bucket is 2, and the next shot comes at 12 s.
-			Shoot(rhs / 4);
-		}
+		int seconds = (int)Time.time;
+		// Integer division puts time into 4-second buckets, so Shoot fires at most once per
+		// bucket. At 9.7 s the bucket is 2, and the next shot comes at 12 s.
+		Shoot(seconds / 4);
 	}
 
 	public virtual void Shoot(int seconds)
@@ -80,9 +76,9 @@ public class TRIPOD_LIGHTHOUSE : MonoBehaviour
 		if (HealthControl.LIVES > 0 && seconds != savedTime)
 		{
 			// Needs a child named spawnPoint and a bullet prefab with a rigidbody.
-			Transform transform = (Transform)UnityEngine.Object.Instantiate(bullitPrefab, this.transform.Find("spawnPoint").transform.position, Quaternion.identity);
-			transform.gameObject.tag = "enemyProjectile2";
-			transform.rigidbody.AddForce(this.transform.forward * 500);
+			Transform instantiatedProjectile = (Transform)UnityEngine.Object.Instantiate(bullitPrefab, transform.Find("spawnPoint").transform.position, Quaternion.identity);
+			instantiatedProjectile.gameObject.tag = "enemyProjectile2";
+			instantiatedProjectile.rigidbody.AddForce(transform.forward * 500);
 			savedTime = seconds;
 		}
 	}

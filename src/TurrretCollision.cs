@@ -15,8 +15,8 @@ public class TurrretCollision : MonoBehaviour
 			UnityEngine.Object.Destroy(hit.gameObject);
 			// Both explosions spawn at the turret's position before it is destroyed. The instances
 			// remain after the turret is gone.
-			Transform transform = (Transform)UnityEngine.Object.Instantiate(explosion, gameObject.transform.position, Quaternion.identity);
-			Transform transform2 = (Transform)UnityEngine.Object.Instantiate(explosion2, gameObject.transform.position, Quaternion.identity);
+			UnityEngine.Object.Instantiate(explosion, gameObject.transform.position, Quaternion.identity);
+			UnityEngine.Object.Instantiate(explosion2, gameObject.transform.position, Quaternion.identity);
 			UnityEngine.Object.Destroy(gameObject);
 		}
 	}
