@@ -33,7 +33,7 @@ public class ATTIVA_GUI_TEXTURE_FILEMENU_FADE_IN_OUT : MonoBehaviour {
 
    		GUI.color = new Color(GUI.color.r, GUI.color.g, GUI.color.b, alpha);
     	GUI.depth = drawDepth;
-    	GUI.DrawTexture(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), fadeOutTexturefilemenu); 
+    	GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fadeOutTexturefilemenu); 
    	
 	}
 	

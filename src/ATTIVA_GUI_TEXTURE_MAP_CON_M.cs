@@ -55,7 +55,7 @@ public class ATTIVA_GUI_TEXTURE_MAP_CON_M : MonoBehaviour {
 
    		GUI.color = new Color(GUI.color.r, GUI.color.g, GUI.color.b, alpha);
     	GUI.depth = drawDepth;
-    	GUI.DrawTexture(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), fadeOutTexture); 
+    	GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fadeOutTexture); 
    	
    	
 	}

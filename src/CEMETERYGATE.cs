@@ -57,7 +57,7 @@ public class CEMETERYGATE : MonoBehaviour
 				((Behaviour)GetComponent("ATTIVA_GUI_TEXTURE_MAP_CON_M_IN_HUMAN")).enabled = false;
 				// At a speed of 0.3 per second, the fade reaches only about 0.6 opacity before the
 				// load.
-				yield return new WaitForSeconds((float)2);
+				yield return new WaitForSeconds(2);
 				Application.LoadLevel(Application.loadedLevel + 1);
 			}
 		}
@@ -73,7 +73,7 @@ public class CEMETERYGATE : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		alpha += (float)fadeDir * fadeSpeed * Time.deltaTime;
+		alpha += fadeDir * fadeSpeed * Time.deltaTime;
 		// The clamp keeps alpha in the range 0 to 1, so a start value of -1 becomes 0 on the first
 		// frame.
 		alpha = Mathf.Clamp01(alpha);

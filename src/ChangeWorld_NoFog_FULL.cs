@@ -40,7 +40,7 @@ public class ChangeWorld_NoFog_FULL : MonoBehaviour
 	{
 		// Button index maps to a scene build index out of order: 0 loads 1, 1 loads 2, 2 loads 3,
 		// and Info Menu (3) loads 0.
-		selectedToolbar = GUI.Toolbar(new Rect(50f, 10f, (float)Screen.width - 100f, 30f), selectedToolbar, toolbarStrings);
+		selectedToolbar = GUI.Toolbar(new Rect(50f, 10f, Screen.width - 100f, 30f), selectedToolbar, toolbarStrings);
 		if (GUI.changed)
 		{
 			if (selectedToolbar == 0)

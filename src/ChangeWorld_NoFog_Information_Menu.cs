@@ -19,7 +19,7 @@ public class ChangeWorld_NoFog_Information_Menu : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		// Index 0 (Main Menu) loads scene 1, as in the other toolbars, and index 1 quits.
-		selectedToolbar = GUI.Toolbar(new Rect(50f, 10f, (float)Screen.width - 100f, 30f), selectedToolbar, toolbarStrings);
+		selectedToolbar = GUI.Toolbar(new Rect(50f, 10f, Screen.width - 100f, 30f), selectedToolbar, toolbarStrings);
 		if (GUI.changed)
 		{
 			if (selectedToolbar == 0)

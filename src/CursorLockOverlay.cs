@@ -20,7 +20,7 @@ public class CursorLockOverlay : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		// The image is drawn at a fixed top-left spot, not at the mouse position.
-		Rect position = new Rect(10f, 10f, (float)Screen.width - 100f, 30f);
+		Rect position = new Rect(10f, 10f, Screen.width - 100f, 30f);
 		GUI.Label(position, cursorImage);
 	}
 

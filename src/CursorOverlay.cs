@@ -18,7 +18,7 @@ public class CursorOverlay : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		Rect position = new Rect(10f, 10f, (float)Screen.width - 100f, 30f);
+		Rect position = new Rect(10f, 10f, Screen.width - 100f, 30f);
 		GUI.Label(position, cursorImage);
 	}
 

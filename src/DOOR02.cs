@@ -64,7 +64,7 @@ public class DOOR02 : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		alpha += (float)fadeDir * fadeSpeed * Time.deltaTime;
+		alpha += fadeDir * fadeSpeed * Time.deltaTime;
 		alpha = Mathf.Clamp01(alpha);
 		Color color = GUI.color;
 		color.a = alpha;

@@ -21,7 +21,7 @@ public class Disable_GUI_You_Get_Code_Mansion : MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator DisableGUITexture()
     {
-        yield return new WaitForSeconds((float)2);
+        yield return new WaitForSeconds(2);
         ((Behaviour)GetComponent("GUI_You_Get_Code_Mansion")).enabled = false;
         StopGUIYougetcodemansion = 1;
     }

@@ -20,7 +20,7 @@ public class Disable_GUI_You_Get_File_01 : MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator DisableGUITexture()
     {
-        yield return new WaitForSeconds((float)2);
+        yield return new WaitForSeconds(2);
         ((Behaviour)GetComponent("GUI_You_Get_File_01")).enabled = false;
         StopGUIYougetfile01 = 1;
     }

@@ -20,7 +20,7 @@ public class Disable_GUI_You_Get_File_02 : MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator DisableGUITexture()
     {
-        yield return new WaitForSeconds((float)2);
+        yield return new WaitForSeconds(2);
         ((Behaviour)GetComponent("GUI_You_Get_File_02")).enabled = false;
         StopGUIYougetfile02 = 1;
     }

@@ -20,7 +20,7 @@ public class Disable_GUI_You_Get_File_04 : MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator DisableGUITexture()
     {
-        yield return new WaitForSeconds((float)2);
+        yield return new WaitForSeconds(2);
         ((Behaviour)GetComponent("GUI_You_Get_File_04")).enabled = false;
         StopGUIYougetfile04 = 1;
     }

@@ -20,7 +20,7 @@ public class Disable_GUI_You_Used_Key_House_02 : MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator DisableGUITexture()
     {
-        yield return new WaitForSeconds((float)2);
+        yield return new WaitForSeconds(2);
         ((Behaviour)GetComponent("GUI_You_Used_Key_House_02")).enabled = false;
         StopGUIYouUsedKeyHouse02 = 1;
     }

@@ -29,11 +29,11 @@ public class Do_you_want_quit_game_with_sound : MonoBehaviour
 
     public virtual void ExtraGUI()
     {
-        GUI.Box(new Rect((float)280, (float)190, (float)210, (float)25), "Do you want to quit the demo?");
+        GUI.Box(new Rect(280, 190, 210, 25), "Do you want to quit the demo?");
         AudioListener.pause = true;
         // Index 0 quits and 1 resumes. The width is the screen width minus 100, so it is 700 on an
         // 800-pixel screen.
-        selectedToolbar = GUI.Toolbar(new Rect((float)50, (float)220, (float)(Screen.width - 100), (float)30), selectedToolbar, toolbarStrings);
+        selectedToolbar = GUI.Toolbar(new Rect(50, 220, Screen.width - 100, 30), selectedToolbar, toolbarStrings);
         if (GUI.changed)
         {
             if (selectedToolbar == 1)

@@ -24,7 +24,7 @@ public class GUI_You_Get_The_Shield : MonoBehaviour
 
 	public virtual IEnumerator DisableGUITexture()
 	{
-		yield return new WaitForSeconds((float)2);
+		yield return new WaitForSeconds(2);
 		StopGUIYougetTheShield = 1;
 	}
 

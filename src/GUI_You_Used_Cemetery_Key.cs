@@ -20,7 +20,7 @@ public class GUI_You_Used_Cemetery_Key : MonoBehaviour
 		// Shows the notice for two seconds, then destroys the whole object so it never shows
 		// again.
 		this.guiTexture.enabled = true;
-		yield return new WaitForSeconds((float)2);
+		yield return new WaitForSeconds(2);
 		this.guiTexture.enabled = false;
 		UnityEngine.Object.Destroy(this.gameObject);
 	}

@@ -19,7 +19,7 @@ public class GUI_You_Used_Code_Mansion : MonoBehaviour
 	{
 		// Shows the notice for two seconds, then destroys the object so the notice is one-shot.
 		this.guiTexture.enabled = true;
-		yield return new WaitForSeconds((float)2);
+		yield return new WaitForSeconds(2);
 		this.guiTexture.enabled = false;
 		UnityEngine.Object.Destroy(this.gameObject);
 	}

@@ -19,7 +19,7 @@ public class GUI_You_Used_Key_House_01 : MonoBehaviour
 	{
 		// Shows the notice for 1.1 seconds, then destroys the object.
 		this.guiTexture.enabled = true;
-		yield return new WaitForSeconds((float)1.1f);
+		yield return new WaitForSeconds(1.1f);
 		this.guiTexture.enabled = false;
 		UnityEngine.Object.Destroy(this.gameObject);
 	}

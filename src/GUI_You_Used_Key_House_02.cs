@@ -22,7 +22,7 @@ public class GUI_You_Used_Key_House_02 : MonoBehaviour
 		if (Disable_GUI_You_Used_Key_House_02.StopGUIYouUsedKeyHouse02 == 2)
 		{
 			this.guiTexture.enabled = true;
-			yield return new WaitForSeconds((float)2);
+			yield return new WaitForSeconds(2);
 			this.guiTexture.enabled = false;
 		}
 	}

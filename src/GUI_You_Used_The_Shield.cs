@@ -19,7 +19,7 @@ public class GUI_You_Used_The_Shield : MonoBehaviour
 	{
 		// Shows the notice for two seconds, then destroys the object.
 		this.guiTexture.enabled = true;
-		yield return new WaitForSeconds((float)2);
+		yield return new WaitForSeconds(2);
 		this.guiTexture.enabled = false;
 		UnityEngine.Object.Destroy(this.gameObject);
 	}

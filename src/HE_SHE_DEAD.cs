@@ -20,7 +20,7 @@ public class HE_SHE_DEAD : MonoBehaviour
 		{
 			gotHit = true;
 			GUIHeSheDead = 1;
-			yield return new WaitForSeconds((float)0.1f);
+			yield return new WaitForSeconds(0.1f);
 			GUIHeSheDead = 2;
 		}
 	}

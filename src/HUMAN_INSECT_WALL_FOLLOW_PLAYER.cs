@@ -22,7 +22,7 @@ public class HUMAN_INSECT_WALL_FOLLOW_PLAYER : MonoBehaviour
 	public virtual void HUMAN_INSECT_LEVEL14_ROOM03()
 	{
 		// Steps 0.01 units forward per frame, so speed depends on frame rate.
-		this.transform.Translate((float)0, (float)0, (float)0.01f, Space.Self);
+		this.transform.Translate(0, 0, 0.01f, Space.Self);
 		this.transform.LookAt(target);
 	}
 

@@ -18,7 +18,7 @@ public class IN_OUR_GODS_WE_TRUST : MonoBehaviour
 		{
 			gotHit = true;
 			GUI_INOURGODSWETRUST = 1;
-			yield return new WaitForSeconds((float)0.1f);
+			yield return new WaitForSeconds(0.1f);
 			GUI_INOURGODSWETRUST = 2;
 		}
 	}

@@ -44,13 +44,13 @@ public class InformationMenu_FadeOut_Lock_Prototype : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		this.alpha += (float)this.fadeDir * this.fadeSpeed * Time.deltaTime;
+		this.alpha += this.fadeDir * this.fadeSpeed * Time.deltaTime;
 		this.alpha = Mathf.Clamp01(this.alpha);
 		Color color = GUI.color;
 		color.a = this.alpha;
 		GUI.color = color;
 		GUI.depth = this.drawDepth;
-		GUI.DrawTexture(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), this.fadeOutTexture);
+		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), this.fadeOutTexture);
 	}
 
 	public virtual IEnumerator MyWaitFunction(float delay)
@@ -90,10 +90,10 @@ public class InformationMenu_FadeOut_Lock_Prototype : MonoBehaviour
 			this.fadeOut();
 			// The cursor is locked during the wait so the menu cannot be clicked again.
 			Screen.lockCursor = true;
-			yield return this.StartCoroutine(this.MyWaitFunction((float)1));
+			yield return this.StartCoroutine(this.MyWaitFunction(1));
 			// After one second the flag is raised to 1, two seconds before the scene loads.
 			MenuFadeOutAudio = 1;
-			yield return this.StartCoroutine(this.MyWaitFunction((float)2));
+			yield return this.StartCoroutine(this.MyWaitFunction(2));
 			Screen.lockCursor = false;
 			Application.LoadLevel("Controls Menu");
 		}

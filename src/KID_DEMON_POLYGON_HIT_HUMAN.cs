@@ -32,13 +32,13 @@ public class KID_DEMON_POLYGON_HIT_HUMAN : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		this.alpha += (float)this.fadeDir * this.fadeSpeed * Time.deltaTime;
+		this.alpha += this.fadeDir * this.fadeSpeed * Time.deltaTime;
 		this.alpha = Mathf.Clamp01(this.alpha);
 		Color color = GUI.color;
 		color.a = this.alpha;
 		GUI.color = color;
 		GUI.depth = this.drawDepth;
-		GUI.DrawTexture(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), this.fadeOutTexture);
+		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), this.fadeOutTexture);
 	}
 
 	public virtual void fadeIn()
@@ -75,7 +75,7 @@ public class KID_DEMON_POLYGON_HIT_HUMAN : MonoBehaviour
 		{
 			gotHit = true;
 			this.FADEOUTDEAD();
-			yield return new WaitForSeconds((float)1.8f);
+			yield return new WaitForSeconds(1.8f);
 			Application.LoadLevel(15);
 		}
 	}

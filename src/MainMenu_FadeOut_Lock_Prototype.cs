@@ -34,14 +34,14 @@ public class MainMenu_FadeOut_Lock_Prototype : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		// Alpha changes by fadeDir times fadeSpeed per second and is clamped to 0 through 1.
-		this.alpha += (float)this.fadeDir * this.fadeSpeed * Time.deltaTime;
+		this.alpha += this.fadeDir * this.fadeSpeed * Time.deltaTime;
 		this.alpha = Mathf.Clamp01(this.alpha);
 		Color color = GUI.color;
 		color.a = this.alpha;
 		GUI.color = color;
 		// Depth -1000 draws the overlay in front of other GUI.
 		GUI.depth = this.drawDepth;
-		GUI.DrawTexture(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), this.fadeOutTexture);
+		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), this.fadeOutTexture);
 	}
 
 	public virtual IEnumerator MyWaitFunction(float delay)

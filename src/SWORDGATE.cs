@@ -90,7 +90,7 @@ public class SWORDGATE : MonoBehaviour
 	{
 		// Runs once per GUI event, which may be several times per frame, so the fade can move
 		// faster than fadeSpeed per second.
-		this.alpha += (float)this.fadeDir * this.fadeSpeed * Time.deltaTime;
+		this.alpha += this.fadeDir * this.fadeSpeed * Time.deltaTime;
 		// Keeps alpha in 0..1. A -1 start becomes 0 on the first call.
 		this.alpha = Mathf.Clamp01(this.alpha);
 		Color color = GUI.color;

@@ -61,7 +61,7 @@ public class SWORDGATE_FOR_LEVEL_26_OUT_OF_THE_CITY : MonoBehaviour
 	public void OnGUI()
 	{
 		// Called per GUI event, possibly several times a frame.
-		this.alpha += (float)this.fadeDir * this.fadeSpeed * Time.deltaTime;
+		this.alpha += this.fadeDir * this.fadeSpeed * Time.deltaTime;
 		this.alpha = Mathf.Clamp01(this.alpha);
 		Color color = GUI.color;
 		color.a = this.alpha;

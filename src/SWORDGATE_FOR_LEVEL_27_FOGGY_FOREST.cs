@@ -60,7 +60,7 @@ public class SWORDGATE_FOR_LEVEL_27_FOGGY_FOREST : MonoBehaviour
 	public void OnGUI()
 	{
 		// Runs per GUI event, so the fade may step more than once a frame.
-		this.alpha += (float)this.fadeDir * this.fadeSpeed * Time.deltaTime;
+		this.alpha += this.fadeDir * this.fadeSpeed * Time.deltaTime;
 		this.alpha = Mathf.Clamp01(this.alpha);
 		Color color = GUI.color;
 		color.a = this.alpha;
