@@ -19,10 +19,6 @@ public class AmmoControl : MonoBehaviour
     public Texture2D bullet9;
     public Texture2D bullet10;
 
-    public AmmoControl()
-    {
-    }
-
     public virtual void Update()
     {
         // Read once so every branch compares the same value within a frame.

@@ -9,10 +9,6 @@ public class Attiva_Disattiva_AudioSource : MonoBehaviour
     public bool controls_audio_f;
     public bool controls_audio_m;
 
-    public Attiva_Disattiva_AudioSource()
-    {
-    }
-
     public virtual void Update()
     {
         // All three toggles are polled only while SPARA equals 2.

@@ -5,10 +5,6 @@ using UnityEngine;
 [Serializable]
 public class AudioListener_Destroy_DimensioneAlternativa : MonoBehaviour
 {
-    public AudioListener_Destroy_DimensioneAlternativa()
-    {
-    }
-
     /// <summary>
     /// Unity runs this as a coroutine; the object goes 31 scaled seconds later.
     /// </summary>

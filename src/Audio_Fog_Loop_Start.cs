@@ -7,10 +7,6 @@ public class Audio_Fog_Loop_Start : MonoBehaviour
 {
     public AudioSource Audio_Fog_Loop;
 
-    public Audio_Fog_Loop_Start()
-    {
-    }
-
     /// <summary>
     /// Starts the assigned loop 15 seconds after this object starts.
     /// </summary>

@@ -7,10 +7,6 @@ public class Audio_KID_DEMON_Loop_Start : MonoBehaviour
 {
     public AudioSource Audio_Kid_Demon_Loop;
 
-    public Audio_KID_DEMON_Loop_Start()
-    {
-    }
-
     /// <summary>
     /// Starts the loop 18.46 seconds after this object starts.
     /// </summary>

@@ -7,10 +7,6 @@ public class Audio_Rain_Level04_Loop_Start : MonoBehaviour
 {
     public AudioSource Audio_Rain_Level04_Loop;
 
-    public Audio_Rain_Level04_Loop_Start()
-    {
-    }
-
     /// <summary>
     /// Starts the loop 220 seconds after this object starts.
     /// </summary>

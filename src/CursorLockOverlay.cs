@@ -6,10 +6,6 @@ public class CursorLockOverlay : MonoBehaviour
 {
 	public Texture cursorImage;
 
-	public CursorLockOverlay()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// Hides and locks the system cursor once, at start.

@@ -6,10 +6,6 @@ public class CursorOverlay : MonoBehaviour
 {
 	public Texture cursorImage;
 
-	public CursorOverlay()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// Only hides the system cursor and does not lock it.

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class DESTROY_BOX_COLLIDER_BOY : MonoBehaviour
 {
-	public DESTROY_BOX_COLLIDER_BOY()
-	{
-	}
-
 	public virtual void Update()
 	{
 		// The shared flag is checked every frame, and the whole game object is destroyed.

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class IdleOnAnyKey : MonoBehaviour
 {
-    public IdleOnAnyKey()
-    {
-    }
-
     /// <summary>
     /// Cross-fades every frame: "idle" while any key is held, otherwise "Move".
     /// </summary>

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class IdleOnAnyKeyAlt : MonoBehaviour
 {
-    public IdleOnAnyKeyAlt()
-    {
-    }
-
     /// <summary>
     /// Identical behaviour to IdleOnAnyKey: "idle" while any key is held, "Move" otherwise.
     /// </summary>

@@ -24,10 +24,6 @@ public class KID_DEMON_POLYGON_HIT_HUMAN_BIG_PUPPET : MonoBehaviour
 		fadeDir = -1;
 	}
 
-	static KID_DEMON_POLYGON_HIT_HUMAN_BIG_PUPPET()
-	{
-	}
-	
 	public virtual void OnGUI()
 	{
 		

@@ -24,10 +24,6 @@ public class KID_DEMON_POLYGON_HIT_HUMAN_DARK_CITY : MonoBehaviour
 		fadeDir = -1;
 	}
 
-	static KID_DEMON_POLYGON_HIT_HUMAN_DARK_CITY()
-	{
-	}
-	
 	public virtual void OnGUI()
 	{
 		

@@ -24,10 +24,6 @@ public class KID_DEMON_POLYGON_HIT_HUMAN_DARK_CITY_2 : MonoBehaviour
 		fadeDir = -1;
 	}
 
-	static KID_DEMON_POLYGON_HIT_HUMAN_DARK_CITY_2()
-	{
-	}
-	
 	public virtual void OnGUI()
 	{
 		

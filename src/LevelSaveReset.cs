@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class LevelSaveReset : MonoBehaviour
 {
-    public LevelSaveReset()
-    {
-    }
-
     public virtual void Start()
     {
         // Saved progress for levels 1–10 goes back to 0 on every start.

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class PlayIdleOnClick : MonoBehaviour
 {
-    public PlayIdleOnClick()
-    {
-    }
-
     /// <summary>
     /// Needs a collider on this object for Unity to send mouse-down events.
     /// </summary>

@@ -13,7 +13,6 @@ public class SaveFile01 : MonoBehaviour
 		// Checked every frame; the key is written again each frame while the flag stays 1.
 		if (YOU_GET_FILE_01.GETFILE01 ==1)
 		PlayerPrefs.SetInt("File01", 1);
-		;
 			
 	}
 	

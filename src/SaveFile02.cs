@@ -12,7 +12,6 @@ public class SaveFile02 : MonoBehaviour
 		
 		if (YOU_GET_FILE_02.GETFILE02 ==1)
 		PlayerPrefs.SetInt("File02", 1);
-		;
 			
 	}
 	

@@ -12,7 +12,6 @@ public class SaveFile03 : MonoBehaviour
 		
 		if (YOU_GET_FILE_03.GETFILE03 ==1)
 		PlayerPrefs.SetInt("File03", 1);
-		;
 			
 	}
 	

@@ -12,7 +12,6 @@ public class SaveFile04 : MonoBehaviour
 		
 		if (YOU_GET_FILE_04.GETFILE04 ==1)
 		PlayerPrefs.SetInt("File04", 1);
-		;
 			
 	}
 	

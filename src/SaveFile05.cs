@@ -12,7 +12,6 @@ public class SaveFile05 : MonoBehaviour
 		
 		if (YOU_GET_FILE_05.GETFILE05 ==1)
 		PlayerPrefs.SetInt("File05", 1);
-		;
 			
 	}
 	

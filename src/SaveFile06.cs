@@ -12,7 +12,6 @@ public class SaveFile06 : MonoBehaviour
 		
 		if (YOU_GET_FILE_06.GETFILE06 ==1)
 		PlayerPrefs.SetInt("File06", 1);
-		;
 			
 	}
 	

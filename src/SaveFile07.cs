@@ -12,7 +12,6 @@ public class SaveFile07 : MonoBehaviour
 		
 		if (YOU_GET_FILE_07.GETFILE07 ==1)
 		PlayerPrefs.SetInt("File07", 1);
-		;
 			
 	}
 	

@@ -14,7 +14,6 @@ public class SaveFile08 : MonoBehaviour
 		
 		if (YOU_GET_FILE_08.GETFILE08 ==1)
 		PlayerPrefs.SetInt("File08", 1);
-		;
 			
 	}
 	

@@ -12,7 +12,6 @@ public class SaveFile09 : MonoBehaviour
 		
 		if (YOU_GET_FILE_09.GETFILE09 ==1)
 		PlayerPrefs.SetInt("File09", 1);
-		;
 			
 	}
 	

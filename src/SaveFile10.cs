@@ -14,7 +14,6 @@ public class SaveFile10 : MonoBehaviour
 		
 		if (YOU_GET_FILE_10.GETFILE10 ==1)
 		PlayerPrefs.SetInt("File10", 1);
-		;
 			
 	}
 	

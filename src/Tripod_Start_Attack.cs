@@ -5,10 +5,6 @@ using UnityEngine;
 [Serializable]
 public class Tripod_Start_Attack : MonoBehaviour
 {
-    public Tripod_Start_Attack()
-    {
-    }
-
     public virtual void Update()
     {
         // Each frame the flag reads 1 starts another coroutine.
